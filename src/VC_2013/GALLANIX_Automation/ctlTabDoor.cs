@@ -1,0 +1,1264 @@
+#region // using
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data;
+using System.Net;
+using System.Diagnostics;
+using Finisar.SQLite;
+using System.IO;
+using System.Text.RegularExpressions;
+#endregion
+namespace GALLANIX_Automation
+{
+	public partial class MainJalviVan : System.Windows.Forms.Form
+	{
+		#region // Shade
+
+		private void cboFloorOfShade_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ClearShade();
+			InitShade();
+			SetVisibleOfShade();
+		}
+
+		private void SetVisibleOfShade()
+		{
+			try
+			{
+				int i,intFloorID;
+				bool blnFlagTemp=false;
+				intFloorID=GetFloorID(cboFloorOfShade.Text);
+
+				for(i=0;i<marrayListFloorAndArea.Count;i++)
+				{
+					pblVariable.StructFloor structFloorTemp=(pblVariable.StructFloor) marrayListFloorAndArea[i];
+					if(structFloorTemp.ID==intFloorID)
+					{
+						blnFlagTemp=structFloorTemp.HasFunctionOfShadeStop;
+						break;
+					}
+				}
+
+				this.picShadeStop.Visible=blnFlagTemp;
+				this.lblShadeStop.Visible=blnFlagTemp;
+
+					
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+				return ;
+			}
+		}
+
+		private bool HandleShadeCommands(int intControlType)
+		{
+			bool blnIsSuccess=false;
+			bool blnIsError=false;
+			bool blnFoundCmd=false;
+			bool blnIsAborted=false;
+			///intControlType=0-Stop,1=Open,2=Close
+			string strResult;
+			string strFilePath;
+			SQLiteDataReader sqliteDR=null;
+			byte bytFlag=0;
+			try
+			{
+				
+				if(this.cboFloorOfShade.Text.Length<=0)
+				{
+					this.lblResultOfShade.Text="OOps! Check Configuration!";
+				
+					this.lblResultOfShade.ForeColor=Color.Red;
+					this.lblResultOfShade.Refresh();
+					return false;
+				}
+
+				InitShade();
+
+				strFilePath=pblVariable.gstrRootPathOfIcon;
+				switch(intControlType)
+				{
+					case 1: //OPEN
+						strFilePath=strFilePath+"shade_open_s.jpg";
+						this.picShadeOpen.Image=new Bitmap(strFilePath);
+						this.picShadeOpen.Refresh();
+						break;
+					case 0: //STOP
+						strFilePath=strFilePath+"shade_stop_s.jpg";
+						this.picShadeStop.Image=new Bitmap(strFilePath);
+						this.picShadeStop.Refresh();
+						break;
+					case 2: //CLOSE
+						strFilePath=strFilePath+"shade_close_s.jpg";
+						this.picShadeClose.Image=new Bitmap(strFilePath);
+						this.picShadeClose.Refresh();
+						break;
+				}
+
+				int intFloorAndAreaID=GetFloorID(this.cboFloorOfShade.Text);
+
+				this.lblResultOfShade.Text="Executing,please wait...";
+				this.lblResultOfShade.ForeColor=Color.Gray;
+				this.lblResultOfShade.Refresh();
+
+				string strSQLCommand;
+				strSQLCommand="select SubnetID,DeviceID,CommandTypeID,FirstParameter,SecondParameter,ThirdParameter,DelayMillisecondAfterSend  from shade_commands where FloorAndAreaID="+intFloorAndAreaID+" and ShadeControlType="+intControlType+" order by SequenceNo";
+			
+			
+				SQLiteCommand sqliteCommandTemp=new SQLiteCommand(strSQLCommand, pblVariable.goSqlite.GetSqlConnection());
+				sqliteDR=sqliteCommandTemp.ExecuteReader();
+
+				byte byteSubnetID,byteDeviceID,byteAction,byteTargetAddress;
+				ushort ushortFirstParameter,ushortSecondParameter;
+				int intDelayAfterSend;
+				
+				while(sqliteDR.Read()) //执行命令表中的每一条record
+				{
+					
+
+					if(!blnFoundCmd) blnFoundCmd=true;
+					if(mblnIsCancelExcute)
+					{
+						blnIsAborted=true;
+						break;
+					}
+
+					byteSubnetID=byte.Parse(sqliteDR.GetValue(0).ToString());
+					byteDeviceID=byte.Parse(sqliteDR.GetValue(1).ToString());
+					byteAction=byte.Parse(sqliteDR.GetValue(2).ToString());
+					byteTargetAddress=byte.Parse(sqliteDR.GetValue(3).ToString());
+					ushortFirstParameter=ushort.Parse(sqliteDR.GetValue(4).ToString());
+					ushortSecondParameter=ushort.Parse(sqliteDR.GetValue(5).ToString());
+					intDelayAfterSend=int.Parse(sqliteDR.GetValue(6).ToString());
+
+					
+					if(intDelayAfterSend<67) intDelayAfterSend=67;
+
+					blnIsSuccess=pblVariable.goUDP.SendCommand(byteSubnetID,byteDeviceID,byteAction,byteTargetAddress,ushortFirstParameter,ushortSecondParameter,intDelayAfterSend,false,false);
+					
+					if(blnIsSuccess==false)
+					{
+						blnIsAborted=true;
+						break;
+					}
+
+				} //执行命令表中的每一条record
+
+				if(!blnIsAborted)
+				{
+					if(!blnFoundCmd)
+					{
+						bytFlag=2; //not found command
+
+					}
+					else
+					{
+						bytFlag=1;
+					}
+
+					blnIsError=true;
+				}
+				sqliteDR.Close();	
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+			}
+			finally
+			{
+				if(sqliteDR!=null && !sqliteDR.IsClosed) sqliteDR.Close();
+
+				switch(bytFlag)
+				{
+					case 0:
+						strResult="Sorry!Failed!";
+						break;
+					case 1:
+						strResult="Executed";
+						break;
+					case 2:
+						strResult="OOps! Check Configuration!";
+						break;
+					case 3:
+						strResult="Invalid Data!";
+						break;
+					default:
+						strResult="Unknown";
+						break;
+				}
+				if(bytFlag!=1)
+				{
+					this.lblResultOfShade.ForeColor=Color.Red;
+				}				
+				this.lblResultOfShade.Text=strResult;
+				this.lblResultOfShade.Refresh();
+
+			}
+			
+			return blnIsError;
+			
+		}
+
+		
+		private void picShadeOpen_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				HandleShadeCommands(1);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+
+				return ;
+			}
+		}
+
+		
+		private void picShadeClose_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				HandleShadeCommands(2);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+
+				return ;
+			}
+		}
+
+		private void picShadeStop_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				HandleShadeCommands(0);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+
+				return ;
+			}
+		}
+
+
+		private void InitShade()
+		{
+			try
+			{
+				string strFilePath;
+				string strRootPathOfIcon=pblVariable.gstrRootPathOfIcon;
+				strFilePath=strRootPathOfIcon+"shade_open.jpg";
+				this.picShadeOpen.Image=new Bitmap(strFilePath);
+				this.picShadeOpen.Refresh();
+
+				strFilePath=strRootPathOfIcon+"shade_close.jpg";
+				this.picShadeClose.Image=new Bitmap(strFilePath);
+				this.picShadeClose.Refresh();
+
+				strFilePath=strRootPathOfIcon+"shade_stop.jpg";
+				this.picShadeStop.Image=new Bitmap(strFilePath);
+				this.picShadeStop.Refresh();
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+				return ;	
+			}
+		}
+
+		#endregion
+		#region //Camera
+
+
+		private Image GetImageOfCamera(string strURL,string strUserName,string strPSW)
+		{
+			Image imgTemp=null;
+			try
+			{
+			    
+
+				byte[] binImageInfo=new byte[100000];
+
+				HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(strURL);
+								
+				request.Credentials=new NetworkCredential(strUserName,strPSW);
+				
+				WebResponse response = request.GetResponse();
+				Stream tempStream = response.GetResponseStream();
+				Stream stream = tempStream = response.GetResponseStream();
+
+				try
+				{
+					if(moThreadOfCamera==null) return null;
+
+					try
+					{
+						imgTemp=new Bitmap(tempStream);
+					}
+					catch(System.Exception objError)
+					{
+						Debug.WriteLine("Capture failed: " +objError.Message); 
+					}
+				
+    
+					
+					response.Close();
+				}
+				finally
+				{
+					if(stream!=null) ((IDisposable)stream).Dispose();
+				}
+														
+			}
+			catch(System.Exception objError)
+			{
+				objError=objError;
+			}
+
+			return imgTemp;
+		}
+
+
+		private void RefreshCameraJPEG()
+		{
+			try
+			{
+				
+				while(true)
+				{
+					if(moThreadOfCamera==null)
+						break;
+
+					if(pblVariable.gblnIsCloseApp) return;
+					
+					if(mstrCurURLOfJPEG1!=null) picCamera1.Image=GetImageOfCamera(mstrCurURLOfJPEG1,mstrUserNameOfCamera1,mstrPSWOfCamera1);
+					if(mstrCurURLOfJPEG2!=null) picCamera2.Image=GetImageOfCamera(mstrCurURLOfJPEG2,mstrUserNameOfCamera2,mstrPSWOfCamera2);
+					
+					System.Threading.Thread.Sleep(15);
+					System.Windows.Forms.Application.DoEvents();
+				}
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+		private void InitForCamera()
+		{
+			mstrCurURLOfJPEG1=null;
+			mstrCurURLOfJPEG2=null;
+
+			lblCameraName1.Text=null;
+			lblCameraName2.Text=null;
+
+		}
+
+		private void ShowCamera(int intCurPageNo)
+		{
+			try
+			{
+				int i;
+
+				int intFirstPos=(intCurPageNo-1)*2;
+				int intLastPos=intCurPageNo*2-1;
+				
+				if(intLastPos>marrayListCamera.Count-1) intLastPos=marrayListCamera.Count-1;
+
+				InitForCamera();
+
+				int intIndexOfGp=1;
+				pblVariable.StructCamera structCameraTemp;
+				for(i=intFirstPos;i<=intLastPos;i++)
+				{
+					structCameraTemp=(pblVariable.StructCamera )marrayListCamera[i];
+
+					switch(intIndexOfGp)
+					{
+						case 1:
+							mstrCurURLOfJPEG1=structCameraTemp.URLOfJPEG;
+							mstrUserNameOfCamera1=structCameraTemp.UserName;
+							mstrPSWOfCamera1=structCameraTemp.Password;
+
+							this.lblCameraName1.Text=structCameraTemp.Name;
+							break;
+						case 2:
+							mstrCurURLOfJPEG2=structCameraTemp.URLOfJPEG;
+							mstrUserNameOfCamera2=structCameraTemp.UserName;
+							mstrPSWOfCamera2=structCameraTemp.Password;
+							
+							this.lblCameraName2.Text=structCameraTemp.Name;
+							break;
+						default:
+							return;
+					}
+
+					intIndexOfGp++;
+					
+				} //for
+
+			
+				mintCurPageNoOfCamera=intCurPageNo;
+
+				this.lblCurPageNoOfCamera.Text="(Page:"+intCurPageNo.ToString()+" of "+mintTotalPagesOfCamera.ToString()+")";
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+		private void LoadCameraFromDB()
+		{
+			try
+			{
+				if(marrayListCamera!=null) marrayListCamera.Clear();
+
+				
+				SQLiteDataReader sqliteDR;
+				
+				string strCMD="select ID,Remark,URLOfJPEG,UserName,Password from camera order by SequenceNo";
+
+				SQLiteCommand sqliteCommandTemp=new SQLiteCommand(strCMD, pblVariable.goSqlite.GetSqlConnection());
+				sqliteDR=sqliteCommandTemp.ExecuteReader();
+
+
+				while(sqliteDR.Read())
+				{
+					pblVariable.StructCamera structCameraTemp;
+
+					structCameraTemp.ID=int.Parse(sqliteDR.GetValue(0).ToString());
+					structCameraTemp.Name=sqliteDR.GetValue(1).ToString();
+					structCameraTemp.URLOfJPEG=sqliteDR.GetValue(2).ToString();
+
+					if(sqliteDR.IsDBNull(3)) 
+						structCameraTemp.UserName=null;
+					else
+						structCameraTemp.UserName=sqliteDR.GetValue(3).ToString();
+
+					if(sqliteDR.IsDBNull(4)) 
+						structCameraTemp.Password=null;
+					else
+						structCameraTemp.Password=sqliteDR.GetValue(4).ToString();
+
+
+					marrayListCamera.Add(structCameraTemp);
+
+				} //while
+
+				sqliteDR.Close();
+
+				//cal the total pages
+				mintTotalPagesOfCamera=marrayListCamera.Count/2;
+				if(marrayListCamera.Count%2>0) mintTotalPagesOfCamera++;
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+
+
+		}
+
+		private void picPREVCamera_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(mintTotalPagesOfCamera<=1) return;
+
+				if(mintCurPageNoOfCamera==1) 
+				{
+					mintCurPageNoOfCamera=mintTotalPagesOfCamera;
+				}
+				else
+				{
+					mintCurPageNoOfCamera=mintCurPageNoOfCamera-1;
+				}
+
+				ShowCamera(mintCurPageNoOfCamera);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			
+		}
+
+		private void picNextCamera_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(mintTotalPagesOfCamera<=1) return;
+
+				if(mintCurPageNoOfCamera==mintTotalPagesOfCamera) 
+				{
+					mintCurPageNoOfCamera=1;
+				}
+				else
+				{
+					mintCurPageNoOfCamera=mintCurPageNoOfCamera+1;
+				}
+
+				ShowCamera(mintCurPageNoOfCamera);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			
+		}
+
+		private void picCamera_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			
+		}
+
+		private void picFullScreenCamera_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+		#endregion
+		#region //Service
+
+		private void picPREVService_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				pblSysFunction.pblcboIndexChange(this.cboService,false);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+		private void picNextService_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				pblSysFunction.pblcboIndexChange(this.cboService,true);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+		private void LoadServiceFromDB()
+		{
+			try
+			{
+				
+
+				this.cboService.Items.Clear();
+
+				string strCMD;
+				
+				SQLiteDataReader sqliteDRService;
+				string strServiceName;
+				strCMD="select ServiceName from service_define order by SequenceNo";
+
+				SQLiteCommand sqliteCommandService=new SQLiteCommand(strCMD, pblVariable.goSqlite.GetSqlConnection());
+				sqliteDRService=sqliteCommandService.ExecuteReader();
+
+				while(sqliteDRService.Read())
+				{
+					strServiceName=sqliteDRService.GetValue(0).ToString();
+
+					this.cboService.Items.Add(strServiceName);
+				}
+				sqliteDRService.Close();
+
+				
+				this.cboService.SelectedIndex=0;
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+
+		}
+
+		private void btnRequest_Click(object sender, System.EventArgs e)
+		{
+			this.lblResultOfService.Text="Your request has been sent!";
+		}
+
+		private void cboService_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			this.lblResultOfService.Text=null;
+		}
+
+		#endregion
+		#region //Music
+
+		private string ArrayToHex(byte[] arrayBuf)
+		{
+			int i;
+			string strTemp=null;
+
+			for(i=0;i<arrayBuf.Length;i++)
+			{
+				if(i==0)
+					strTemp=arrayBuf[i].ToString("X2"); 
+				else
+					strTemp+="-"+arrayBuf[i].ToString("X2");
+
+			}
+			return strTemp;
+		}
+
+
+		private void ReadMusicStatusByThread()
+		{
+			try
+			{
+				pblVariable.gintCount=0;
+				while(true) //10秒刷新一次
+				{
+					if(pblVariable.gblnIsCloseApp)
+						break;
+
+					if(this.panMusic.Visible &&  mbyteZoneIDOfMusic>0)
+					{
+						if(pblVariable.gintCount%10==0 || pblVariable.gblnNeedReadMusicZonePower)
+						{
+							pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,8,0,0,true,true);
+							if(pblVariable.gblnNeedReadMusicZonePower) pblVariable.gblnNeedReadMusicZonePower=false;
+						}
+
+						if(this.lblTitleOfTrack.Visible && pblVariable.gbyteSourceIDOfMusic>0 )
+						{
+							pblVariable.goUDP.MusicControl(	mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,9,pblVariable.gbyteSourceIDOfMusic,0,true,true);
+
+							if(this.panMusic.Visible && this.lblTitleOfTrack.Visible && pblVariable.gblnNeedReadMusicAblum)
+							{
+								pblVariable.goUDP.MusicControl(	mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,10,pblVariable.gbyteSourceIDOfMusic,0,true,true);
+								pblVariable.gblnNeedReadMusicAblum=false;
+							}
+						
+						}
+						
+					}
+
+					System.Threading.Thread.Sleep(1000);
+
+					pblVariable.gintCount=pblVariable.gintCount+1;
+					if(pblVariable.gintCount>1000) pblVariable.gintCount=0;
+
+					System.Windows.Forms.Application.DoEvents();
+
+				} //while outside loop
+										
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+		private void SetVisibleOfMusicPower(bool blnVisible)
+		{
+			try
+			{
+				this.lblTitleOfSource.Visible=blnVisible;
+				this.lblCurSource.Visible=blnVisible;
+				this.lblTitleOfPlayStatus.Visible=blnVisible;
+				this.lblPlayStatus.Visible=blnVisible;
+				this.lblTitleOfTrack.Visible=blnVisible;
+				this.lblTrackNo.Visible=blnVisible;
+				this.lblTitleOfSong.Visible=blnVisible;
+				this.lblSongName.Visible=blnVisible;
+
+				this.lblTitleOfSinger.Visible=blnVisible;
+				this.lblSinger.Visible=blnVisible;
+
+				this.lblTitelOfAlbum.Visible=blnVisible;
+				this.lblAlbum.Visible=blnVisible;
+
+
+				this.lblCurPlayingTime.Visible=blnVisible;
+				this.probarDuration.Visible=blnVisible;
+				this.lblDuration.Visible=blnVisible;
+				this.lblTitleOfDuration.Visible=blnVisible;
+
+				this.lblVOLTitle.Visible=blnVisible;
+				this.lblVOL.Visible=blnVisible;
+				this.scrVOL.Visible=blnVisible;
+				this.btnVOLMinus.Visible=blnVisible;
+				this.btnVOLPlus.Visible=blnVisible;
+				
+				this.picPREVSong.Visible=blnVisible;
+				this.picNextSong.Visible=blnVisible;
+				this.picPlayPause.Visible=blnVisible;
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+		private void vScrollBar1_ValueChanged(object sender, System.EventArgs e)
+		{
+			if(mblnNeedToHandleVOLEvent)
+			{
+				byte byteScrollBarValue=(byte)this.scrVOL.Value;
+				byte byteManualVOL;
+				byteManualVOL=(byte)(100-byteScrollBarValue);
+				
+				HandleMusicVOLControl(byteManualVOL);
+			}
+
+			
+		}
+
+		
+		private void picPREVSong_Click(object sender, System.EventArgs e)
+		{
+			bool blnIsHanldeSuccess=false;
+			bool blnPausedNotPlay=false;
+			string strResultText;
+			try
+			{
+				byte byteOption=0;
+
+				if(this.lblPlayStatus.Text.Equals("Paused"))
+				{
+					blnPausedNotPlay=true;
+					return;
+				}
+				this.lblResultOfMusic.ForeColor=Color.Gray;
+				this.lblResultOfMusic.Text="Executing,please wait...";
+				this.lblResultOfMusic.Refresh();
+
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,3,byteOption,0,false,false);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			finally
+			{
+				if(blnIsHanldeSuccess)
+				{
+					pblVariable.gblnNeedReadMusicAblum=true;
+					strResultText="Executed";
+					this.lblResultOfMusic.ForeColor=Color.Gray;
+				}
+				else
+				{
+					if(blnPausedNotPlay)
+						strResultText="Please play first!";
+					else
+						strResultText="Sorry!Failed!";
+
+					this.lblResultOfMusic.ForeColor=Color.Red;
+				}
+				this.lblResultOfMusic.Text=strResultText;
+			}
+		}
+
+		private void picNextSong_Click(object sender, System.EventArgs e)
+		{
+			bool blnIsHanldeSuccess=false;
+			bool blnPausedNotPlay=false;
+			string strResultText;
+			try
+			{
+				
+				byte byteOption=0;
+				
+				if(this.lblPlayStatus.Text.Equals("Paused"))
+				{
+					blnPausedNotPlay=true;
+					return;
+				}
+
+				this.lblResultOfMusic.ForeColor=Color.Gray;
+				this.lblResultOfMusic.Text="Executing,please wait...";
+				this.lblResultOfMusic.Refresh();
+
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,4,byteOption,0,false,false);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			finally
+			{
+				if(blnIsHanldeSuccess)
+				{
+					pblVariable.gblnNeedReadMusicAblum=true;
+					strResultText="Executed";
+					this.lblResultOfMusic.ForeColor=Color.Gray;
+				}
+				else
+				{
+					if(blnPausedNotPlay)
+						strResultText="Please play first!";
+					else
+						strResultText="Sorry!Failed!";
+
+					this.lblResultOfMusic.ForeColor=Color.Red;
+				}
+
+				this.lblResultOfMusic.Text=strResultText;
+				this.lblResultOfMusic.Refresh();
+			}
+		}
+
+		private void picPlayPause_Click(object sender, System.EventArgs e)
+		{
+			bool blnIsHanldeSuccess=false;
+			string strResultText;
+			try
+			{
+				byte byteOption=0;
+
+				this.lblResultOfMusic.ForeColor=Color.Gray;
+				this.lblResultOfMusic.Text="Executing,please wait...";
+				this.lblResultOfMusic.Refresh();
+
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,5,byteOption,0,false,false);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			finally
+			{
+				if(blnIsHanldeSuccess)
+				{
+					pblVariable.gblnNeedReadMusicAblum=true;
+					strResultText="Executed";
+					this.lblResultOfMusic.ForeColor=Color.Gray;
+				}
+				else
+				{
+					strResultText="Sorry!Failed!";
+					this.lblResultOfMusic.ForeColor=Color.Red;
+				}
+				this.lblResultOfMusic.Text=strResultText;
+			}
+		}
+
+		private void picMusicPowerOff_Click(object sender, System.EventArgs e)
+		{
+			bool blnIsHanldeSuccess=false;
+			string strResultText;
+			try
+			{
+				this.lblResultOfMusic.ForeColor=Color.Gray;
+				this.lblResultOfMusic.Text="Executing,please wait...";
+				this.lblResultOfMusic.Refresh();
+
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,0,0,0,false,false);
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+			finally
+			{
+				if(blnIsHanldeSuccess)
+				{
+					pblVariable.gblnNeedReadMusicAblum=false;
+
+					strResultText="Executed";
+					this.lblResultOfMusic.ForeColor=Color.Gray;
+					this.lblZonePower.Text="OFF";
+
+				}
+				else
+				{
+					strResultText="Sorry!Failed!";					
+					this.lblResultOfMusic.ForeColor=Color.Red;
+				}
+				this.lblResultOfMusic.Text=strResultText;
+			}
+		}
+
+
+		private void picPREVSong_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"previous_song.jpg";				
+				this.picPREVSong.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}			
+		}
+
+		private void picPREVSong_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"previous_song_s.jpg";				
+				this.picPREVSong.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+
+		private void picNextSong_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"next_song.jpg";				
+				this.picNextSong.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+
+		private void picNextSong_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"next_song_s.jpg";				
+				this.picNextSong.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+
+		private void picPlayPause_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"play_pause.jpg";				
+				this.picPlayPause.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+
+		private void picPlayPause_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"play_pause_s.jpg";				
+				this.picPlayPause.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+
+		private void picMusicPowerOff_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"music_off.jpg";				
+				this.picMusicPowerOff.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+		
+		private void picMusicPowerOff_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				string strThumbImageFilePath;
+
+				strThumbImageFilePath=pblSysFunction.pblGetIconRooPath()+"music_off_s.jpg";				
+				this.picMusicPowerOff.Image=new Bitmap(strThumbImageFilePath);
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}		
+		}
+		#endregion
+		#region //Light
+
+
+		private void scrollbarLight_ValueChanged(object sender, System.EventArgs e)
+		{
+			int intValue=100-this.scrollbarLight.Value;
+			this.lblLevel.Text=intValue.ToString()+"%";
+		}
+		#endregion
+		#region //Pump
+		private void LoadPumpsFromDB()
+		{
+			try
+			{
+				if(marrayListPumps!=null) marrayListPumps.Clear();
+
+				
+				SQLiteDataReader sqliteDR;
+
+				string strCMD="select PumpID,PumpName,PicName from pump_define order by SequenceNo";
+
+				SQLiteCommand sqliteCommandTemp=new SQLiteCommand(strCMD, pblVariable.goSqlite.GetSqlConnection());
+				sqliteDR=sqliteCommandTemp.ExecuteReader();
+
+
+				while(sqliteDR.Read())
+				{
+					pblVariable.StructPump structPumpTemp;
+
+					structPumpTemp.PumpID=int.Parse(sqliteDR.GetValue(0).ToString());
+					structPumpTemp.PumpName=sqliteDR.GetValue(1).ToString();
+					structPumpTemp.PicName=sqliteDR.GetValue(2).ToString();
+					
+					marrayListPumps.Add(structPumpTemp);
+
+				} //while
+
+				sqliteDR.Close();
+
+				//cal the total pages
+				mintTotalPagesOfPumps=marrayListPumps.Count/4;
+				if(marrayListPumps.Count%4>0) mintTotalPagesOfPumps++;
+
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+
+
+		}
+
+		private void ShowPumps(int intCurPageNo)
+		{
+			try
+			{
+				int i;
+
+				int intFirstPos=(intCurPageNo-1)*4;
+				int intLastPos=intCurPageNo*4-1;
+				
+				if(intLastPos>marrayListPumps.Count-1) intLastPos=marrayListPumps.Count-1;
+
+				int intIndexOfGp=1;
+				pblVariable.StructPump structPumpTemp;
+				PictureBox picTemp,picTemp1;
+				Label lblTemp,lblTemp1;
+				for(i=intFirstPos;i<=intLastPos;i++)
+				{
+					structPumpTemp=(pblVariable.StructPump )marrayListPumps[i];
+
+					switch(intIndexOfGp)
+					{
+						case 1:
+							picTemp=this.picPump1;
+							lblTemp=this.lblPump1;
+
+							picTemp1=this.picPumpStatus1;
+							lblTemp1=this.lblPumpStatus1;
+							break;
+						case 2:
+							picTemp=this.picPump2;
+							lblTemp=this.lblPump2;
+							
+							picTemp1=this.picPumpStatus2;
+							lblTemp1=this.lblPumpStatus2;
+							break;
+						case 3:
+							picTemp=this.picPump3;
+							lblTemp=this.lblPump3;
+							
+							picTemp1=this.picPumpStatus3;
+							lblTemp1=this.lblPumpStatus3;
+							break;
+						case 4:
+							picTemp=this.picPump4;
+							lblTemp=this.lblPump4;
+							
+							picTemp1=this.picPumpStatus4;
+							lblTemp1=this.lblPumpStatus4;
+							break;
+						default:
+							return;
+					}
+
+					intIndexOfGp++;
+					
+				} //for
+				
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+				Debug.WriteLine(objError.Message); 
+			}
+		}
+
+
+		private void button1_Click_2(object sender, System.EventArgs e)
+		{
+			
+		}
+
+		private void panPumps_GotFocus(object sender, System.EventArgs e)
+		{
+		}
+
+
+
+		#endregion
+
+		#region Register
+
+		private void btnRegister_Click(object sender, System.EventArgs e)
+		{
+			bool blnIsSuccess=false;
+			string strInputedLCS=null;
+			LCS objLCS=null;
+
+			try
+			{
+				strInputedLCS=this.txtLicense.Text.ToUpper().Trim();
+
+				objLCS=new LCS();	
+				blnIsSuccess=objLCS.IsCorrectLCS(pblVariable.gstrMachine,strInputedLCS);
+				
+			}
+			catch(System.Exception objError)
+			{
+				System.Windows.Forms.MessageBox.Show(objError.Message);
+			}
+			finally
+			{
+
+				if(!blnIsSuccess)
+				{
+					mintTimesOfReg++;
+					this.lblHint.Text="Your license is incorrect!";
+					this.lblHint.Refresh();
+
+					if(mintTimesOfReg>=4)
+					{
+						this.Close();
+						System.Windows.Forms.Application.Exit();
+					}
+				}
+				else
+				{
+					try
+					{
+						if(objLCS.WriteLCS(strInputedLCS))
+							HandleWhenRegSuccess();
+
+					}
+					catch(System.Exception objError)
+					{
+						System.Windows.Forms.MessageBox.Show(objError.Message);
+						
+					}
+					finally
+					{
+						objLCS=null;
+
+					}
+
+					
+				}
+
+
+			} //finally
+
+		}
+
+		private void txtLicense_TextChanged(object sender, System.EventArgs e)
+		{
+			this.lblHint.Text=null;
+			this.lblHint.Refresh();
+		}
+
+		#endregion
+		#region //Common
+		private void picShadeOpen_ParentChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+		#endregion
+		
+	}
+}
