@@ -3,7 +3,7 @@ using System.Drawing;
 using Finisar.SQLite;
 using System.Threading;
 
-namespace JalviVan
+namespace GALLANIX_Automation
 {
 	public partial class MainJalviVan : System.Windows.Forms.Form
 	{
@@ -942,6 +942,9 @@ namespace JalviVan
                             }
 
                             this.LoadServiceFromDB();
+
+                            LoadPumpsFromDB();
+                            ShowPumps(1);
 
                             moThreadForReadMusicStatus = new Thread(new ThreadStart(this.ReadMusicStatusByThread));
                             moThreadForReadMusicStatus.Priority = System.Threading.ThreadPriority.BelowNormal;

@@ -1157,6 +1157,8 @@ namespace GALLANIX_Automation
 						default:
 							return;
 					}
+					picTemp.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + structPumpTemp.PicName);
+					lblTemp.Text=structPumpTemp.PumpName;
 
 					intIndexOfGp++;
 					

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Runtime.InteropServices;
 using System.Threading;
-using SQLite.NET;
-using RENVETO_Buspro_Setup_Tool;
 
 namespace GALLANIX_Automation
 {

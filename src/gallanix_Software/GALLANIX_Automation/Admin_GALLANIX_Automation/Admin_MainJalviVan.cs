@@ -8,7 +8,7 @@ using Finisar.SQLite;
 
 
 
-namespace JalviVan
+namespace GALLANIX_Automation
 {
     partial class MainJalviVan
     {
