@@ -2395,6 +2395,7 @@ namespace GALLANIX_Automation
 			this.ForeColor = System.Drawing.Color.White;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "MainJalviVan";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = CONST.CONST_APP_NAME;
 			this.Load += new System.EventHandler(this.MainJalviVan_Load);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmMainJalviVan_Closing);
