@@ -120,12 +120,6 @@ namespace GALLANIX_Automation.Stubs
         {
             lock (listLines) listLines.Clear();
         }
-
-        public int GetChannelLevel(byte s, byte d, byte c)
-        {
-            int intLevel;
-            lock (oLock) return dictChannels.TryGetValue(Key(s, d, c), out intLevel) ? intLevel : -1;
-        }
         #endregion
 
         #region Receive
