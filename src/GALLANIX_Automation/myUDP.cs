@@ -170,10 +170,6 @@ namespace GALLANIX_Automation
 					int intLen = moSocket.ReceiveFrom(arrayBuf, ref oRemote);
 					HandlePacket(arrayBuf, intLen);
 				}
-				catch (SocketException ex)
-				{
-					ex = ex;
-				}
 				catch (Exception ex)
 				{
 					ex = ex;
