@@ -99,7 +99,7 @@ CREATE TABLE security_password (
     password TEXT
 );
 
--- Bus commands: CommandTypeID is one of the CONST_CMD_TYPE_* values (see protocol.md).
+-- Bus commands: CommandTypeID is one of the CONST_CMD_TYPE_* values of CONST.cs.
 CREATE TABLE security_commands (
     SecurityID INTEGER,
     SubnetID INTEGER,

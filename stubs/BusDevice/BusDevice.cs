@@ -1,6 +1,7 @@
 // Stand-in for the home's bus devices (lighting, HVAC panels, curtains, security, music): not the real hardware; it
-// binds where the panel broadcasts (/work/shared/protocol.md, "The device stand-in"), checks each packet's length and
-// CRC, keeps the state the commands set and answers them. Loopback only (Program.cs refuses anything else).
+// binds where the panel broadcasts (myUDP.SendPacket: its own IP's broadcast address, port 6000), checks each
+// packet's length and CRC, keeps the state the commands set and answers them. Loopback only (Program.cs refuses
+// anything else).
 //
 // One line per packet it takes, printed to Console.Out and kept (GetLines). S.D = TARGET subnet.device (bytes 23, 24),
 // decimal; values are the data bytes as sent, decimal:
@@ -23,9 +24,10 @@
 //   dropped packets: bad length | bad header | bad CRC
 // Replies (to the sender's endpoint; source = the target addressed, device type 0x0000, target = the sender's bytes
 // 17, 18; bytes 0-3 = the bound address): every command gets op + 1 with the same data, except 0x0218: reads 8, 9, 10
-// get their 0x0219 items (protocol.md), and commands 0-7, 11, 12 get the zone status items 1, 2, 8 (an echo of
-// [zone][cmd][source][volume] as 0x0219 would be read by the panel as item "cmd"). Replies (a command's op + 1,
-// 0x0219 included) and packets from the stand-in's own endpoint are never answered nor recorded.
+// get their 0x0219 items (as myUDP.HandlePacket reads them), and commands 0-7, 11, 12 get the zone status
+// items 1, 2, 8 (an echo of [zone][cmd][source][volume] as 0x0219 would be read by the panel as item "cmd").
+// Replies (a command's op + 1, 0x0219 included) and packets from the stand-in's own endpoint are never answered
+// nor recorded.
 using System;
 using System.Collections.Generic;
 using System.Net;
