@@ -165,7 +165,7 @@ namespace GALLANIX_Automation.Tests
 			Assert.Equal("1", P.Text("lblTrackNo"));
 			Assert.Equal("Singer 3", P.Text("lblSinger"));
 			Assert.Equal("Album 3", P.Text("lblAlbum"));
-			Assert.Equal("4:0", P.Text("lblDuration"));
+			Assert.Equal("4:00", P.Text("lblDuration"));
 			Assert.Equal(240, P.Ui(() => P.Ctl<ProgressBar>("probarDuration").Maximum));
 			string strTime = P.Text("lblCurPlayingTime");
 			Assert.True(P.Until(() => P.Text("lblCurPlayingTime") != strTime));
@@ -193,13 +193,21 @@ namespace GALLANIX_Automation.Tests
 				oSocket.SendTo(Packet(1, 5, "Right"), oPanel);
 				Assert.True(P.Until(() => P.Text("lblSinger") != ""));
 				Assert.Equal("Right", P.Text("lblSinger"));
+
+				//0:59.9 of 3:59.5 rounds up to whole minutes, seconds with two digits
+				oSocket.SendTo(Packet(1, 9, new byte[] { 599 >> 8, 599 & 255, 2395 >> 8, 2395 & 255 }), oPanel);
+				Assert.True(P.Until(() => P.Text("lblDuration") == "4:00" && P.Text("lblCurPlayingTime") == "1:00"));
 			}
 		}
 
 		//a 0x0219 answer of the music device, as the panel checks it
 		private static byte[] Packet(byte byteZone, byte byteItem, string strText)
 		{
-			byte[] arrayText = System.Text.Encoding.UTF8.GetBytes(strText);
+			return Packet(byteZone, byteItem, System.Text.Encoding.UTF8.GetBytes(strText));
+		}
+
+		private static byte[] Packet(byte byteZone, byte byteItem, byte[] arrayText)
+		{
 			byte[] arrayPacket = new byte[27 + 2 + arrayText.Length];
 			new byte[] { 127, 0, 0, 2 }.CopyTo(arrayPacket, 0);
 			System.Text.Encoding.ASCII.GetBytes("HDLMIRACLE").CopyTo(arrayPacket, 4);

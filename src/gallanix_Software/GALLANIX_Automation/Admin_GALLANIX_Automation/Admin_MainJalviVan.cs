@@ -44,8 +44,13 @@ namespace GALLANIX_Automation
                 if (mintDuration10thOfSeconds % 10 != 0)
                 {
                     sec = sec + 1;
+                    if (sec == 60)
+                    {
+                        sec = 0;
+                        min = min + 1;
+                    }
                 }
-                string strDuration = min + ":" + sec;
+                string strDuration = min + ":" + sec.ToString("00");
                 lblDuration.Text = strDuration;
 
 
@@ -55,8 +60,13 @@ namespace GALLANIX_Automation
                 if (minPST10thOfSeconds % 10 != 0)
                 {
                     sec = sec + 1;
+                    if (sec == 60)
+                    {
+                        sec = 0;
+                        min = min + 1;
+                    }
                 }
-                string strCurPlayingTime = min + ":" + sec;
+                string strCurPlayingTime = min + ":" + sec.ToString("00");
                 lblCurPlayingTime.Text = strCurPlayingTime;
 
                 probarDuration.Maximum = mintDuration10thOfSeconds / 10;
