@@ -10,7 +10,7 @@ using Finisar.SQLite;
 
 namespace GALLANIX_Automation
 {
-    partial class MainJalviVan
+    partial class frmMain
     {
         private void UpdateMusicTrackNo(Object sender, EventArgs e)
         {

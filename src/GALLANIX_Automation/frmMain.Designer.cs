@@ -1,6 +1,6 @@
 namespace GALLANIX_Automation
 {
-	public partial class MainJalviVan
+	public partial class frmMain
 	{
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
@@ -2348,7 +2348,7 @@ namespace GALLANIX_Automation
 			//
 			this.timeCurDateTime.Tick += new System.EventHandler(this.timeCurDateTime_Tick);
 			//
-			// MainJalviVan
+			// frmMain
 			//
 			this.BackColor = System.Drawing.Color.Black;
 			this.ClientSize = new System.Drawing.Size(800, 480);
@@ -2394,11 +2394,11 @@ namespace GALLANIX_Automation
 			this.Controls.Add(this.panLine2);
 			this.ForeColor = System.Drawing.Color.White;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.Name = "MainJalviVan";
+			this.Name = "frmMain";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = CONST.CONST_APP_NAME;
-			this.Load += new System.EventHandler(this.MainJalviVan_Load);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmMainJalviVan_Closing);
+			this.Load += new System.EventHandler(this.frmMain_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmMain_Closing);
 			this.panFullScreenCamera.ResumeLayout(false);
 			this.panReg.ResumeLayout(false);
 			this.panLight.ResumeLayout(false);

@@ -7,7 +7,7 @@ using Finisar.SQLite;
 
 namespace GALLANIX_Automation
 {
-	public partial class MainJalviVan : System.Windows.Forms.Form
+	public partial class frmMain : System.Windows.Forms.Form
 	{
 #region Form Methods
 		private void picSystem3_Click(System.Object sender,System.EventArgs e)

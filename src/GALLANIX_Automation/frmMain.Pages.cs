@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 #endregion
 namespace GALLANIX_Automation
 {
-	public partial class MainJalviVan : System.Windows.Forms.Form
+	public partial class frmMain : System.Windows.Forms.Form
 	{
 		#region // Shade
 

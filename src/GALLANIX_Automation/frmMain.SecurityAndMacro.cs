@@ -8,7 +8,7 @@ using Finisar.SQLite;
 
 namespace GALLANIX_Automation
 {
-    public partial class MainJalviVan : System.Windows.Forms.Form 
+    public partial class frmMain : System.Windows.Forms.Form 
 	{
         #region "进入安防模式"
 

@@ -5,12 +5,12 @@ using System.Threading;
 
 namespace GALLANIX_Automation
 {
-	public partial class MainJalviVan : System.Windows.Forms.Form
+	public partial class frmMain : System.Windows.Forms.Form
 	{
         #region "private function"
         static void Main()
         {
-            System.Windows.Forms.Application.Run(new MainJalviVan());
+            System.Windows.Forms.Application.Run(new frmMain());
         }
 
         private void button1_Click(object sender, System.EventArgs e)
@@ -232,7 +232,7 @@ namespace GALLANIX_Automation
         #endregion
 
         #region "Event"
-        private void frmMainJalviVan_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
             try
             {
@@ -857,7 +857,7 @@ namespace GALLANIX_Automation
             };
         }
 
-        private void MainJalviVan_Load(object sender, System.EventArgs e)
+        private void frmMain_Load(object sender, System.EventArgs e)
         {
             bool blnRtn = false;
             try

@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace GALLANIX_Automation
 {
-	public partial class MainJalviVan : System.Windows.Forms.Form
+	public partial class frmMain : System.Windows.Forms.Form
 	{
 		#region Windows API Functions
 		[DllImport("coredll.dll", CharSet = CharSet.Auto)]   
@@ -339,7 +339,7 @@ namespace GALLANIX_Automation
 		private bool mblnReg = false;
 		private int mintTimesOfReg = 0;
 
-		public MainJalviVan()
+		public frmMain()
 		{
 			//
 			// Required for Windows Form Designer support

@@ -8,11 +8,11 @@ namespace GALLANIX_Automation
 {
 	public class myUDP
 	{
-		private MainJalviVan moForm = null;
+		private frmMain moForm = null;
 		private Socket moSocket = null;
 		private Thread moThreadOfReceive = null;
 
-		public myUDP(MainJalviVan oForm)
+		public myUDP(frmMain oForm)
 		{
 			moForm = oForm;
 		}

@@ -40,7 +40,7 @@ namespace GALLANIX_Automation.Tests
 			"insert into camera values (3,'Garage','http://127.0.0.1:8765/garage.jpg',NULL,NULL,3);";
 
 		public BusDevice oDevice;
-		public MainJalviVan oForm;
+		public frmMain oForm;
 		private Thread moThreadOfUI;
 		private string mstrSite;
 
@@ -60,7 +60,7 @@ namespace GALLANIX_Automation.Tests
 
 		#region Panel
 		//the running panel on the sample site plus TEST_ROWS and strExtraSQL; restarted when the site changes or it was closed
-		public MainJalviVan Panel(string strExtraSQL = "", bool blnFresh = false)
+		public frmMain Panel(string strExtraSQL = "", bool blnFresh = false)
 		{
 			if (oForm != null && !oForm.IsDisposed && mstrSite == strExtraSQL && !blnFresh)
 				return oForm;
@@ -78,7 +78,7 @@ namespace GALLANIX_Automation.Tests
 			ManualResetEvent oShown = new ManualResetEvent(false);
 			moThreadOfUI = new Thread(() =>
 			{
-				oForm = new MainJalviVan();
+				oForm = new frmMain();
 				oForm.Shown += (s, e) => oShown.Set();
 				Application.Run(oForm);
 			});
@@ -134,7 +134,7 @@ namespace GALLANIX_Automation.Tests
 
 		public T Ctl<T>(string strName)
 		{
-			return (T)typeof(MainJalviVan).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oForm);
+			return (T)typeof(frmMain).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oForm);
 		}
 
 		public string Text(string strName)
@@ -156,7 +156,7 @@ namespace GALLANIX_Automation.Tests
 				if (oControl is Button)
 					((Button)oControl).PerformClick();
 				else
-					typeof(MainJalviVan).GetMethod(strHandler ?? strControl + "_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+					typeof(frmMain).GetMethod(strHandler ?? strControl + "_Click", BindingFlags.Instance | BindingFlags.NonPublic)
 						.Invoke(oForm, new object[] { oControl, EventArgs.Empty });
 			});
 		}
