@@ -55,9 +55,9 @@ namespace GALLANIX_Automation
 
 
                 //Show current pst
-                min = minPST10thOfSeconds / 10 / 60;
-                sec = (minPST10thOfSeconds / 10) % 60;
-                if (minPST10thOfSeconds % 10 != 0)
+                min = mintPST10thOfSeconds / 10 / 60;
+                sec = (mintPST10thOfSeconds / 10) % 60;
+                if (mintPST10thOfSeconds % 10 != 0)
                 {
                     sec = sec + 1;
                     if (sec == 60)
@@ -72,7 +72,7 @@ namespace GALLANIX_Automation
                 probarDuration.Maximum = mintDuration10thOfSeconds / 10;
                 probarDuration.Minimum = 0;
 
-                probarDuration.Value = minPST10thOfSeconds / 10;
+                probarDuration.Value = mintPST10thOfSeconds / 10;
 
             }
             catch (Exception ex)
@@ -297,8 +297,8 @@ namespace GALLANIX_Automation
 
                 //get data from table floor_and_area_define
                 strSQL = "select FloorOrAreaID,Name,HasLight,HasAC,HasShade,HasFunctionOfShadeStop from floor_and_area_define order by SequenceNo,Name";
-                SQLiteCommand oSQLiteCommand1 = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                SQLiteCommand oSQLiteCommand = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
                 while (oSQLiteDataReader.Read())
                 {
                     intFloorOrAreaID = int.Parse(oSQLiteDataReader.GetValue(0).ToString());
@@ -363,8 +363,8 @@ namespace GALLANIX_Automation
 
                 //get data from table music_zone_define
                 strSQL = "select ZoneID,ZoneName from music_zone_define order by ZoneID";
-                SQLiteCommand oSQLiteCommand1 = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                SQLiteCommand oSQLiteCommand = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
                 while (oSQLiteDataReader.Read())
                 {
                     btZoneID = byte.Parse(oSQLiteDataReader.GetValue(0).ToString());
@@ -414,8 +414,8 @@ namespace GALLANIX_Automation
 
                 //get data from table music_source_define
                 strSQL = "select SourceNo,SourceName from music_source_define order by SourceNo";
-                SQLiteCommand oSQLiteCommand1 = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                SQLiteCommand oSQLiteCommand = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
                 while (oSQLiteDataReader.Read())
                 {
                     btSourceID = byte.Parse(oSQLiteDataReader.GetValue(0).ToString());
@@ -462,8 +462,8 @@ namespace GALLANIX_Automation
 
                 //get data from table music_address
                 strSQL = "select SubnetID,DeviceID from music_address";
-                SQLiteCommand oSQLiteCommand1 = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                SQLiteCommand oSQLiteCommand = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
 
                 if(oSQLiteDataReader.Read() == true)
                 {
@@ -499,22 +499,22 @@ namespace GALLANIX_Automation
                 SetVisibleOfMusicSource(false); 
                
 
-                int intOldBeginNoOfCurrentPage = (intCurPageNo - 1) * 4;
-                int intOldEndNoOfCurrentPage = intCurPageNo * 4 - 1;
-                if (intOldEndNoOfCurrentPage > marrayListMusicSource.Count - 1)
+                int intBeginNoOfCurrentPage = (intCurPageNo - 1) * 4;
+                int intEndNoOfCurrentPage = intCurPageNo * 4 - 1;
+                if (intEndNoOfCurrentPage > marrayListMusicSource.Count - 1)
                 {
-                    intOldEndNoOfCurrentPage = marrayListMusicSource.Count - 1;
+                    intEndNoOfCurrentPage = marrayListMusicSource.Count - 1;
                 }
 
                
-                int e = 1;
-                for (int i = intOldBeginNoOfCurrentPage; i <= intOldEndNoOfCurrentPage; i++)
+                int intIndex = 1;
+                for (int i = intBeginNoOfCurrentPage; i <= intEndNoOfCurrentPage; i++)
                 {
                     pblVariable.StructMusicSource oMusicSource = (pblVariable.StructMusicSource)marrayListMusicSource[i];
 
                     Button btn;
 
-                    switch (e)
+                    switch (intIndex)
                     {
                         case 1:
                             btn = btnSource1;
@@ -536,7 +536,7 @@ namespace GALLANIX_Automation
                     btn.Text = oMusicSource.SourceName;
                     btn.Visible = true;
 
-                    e++;
+                    intIndex++;
 
                 }
 
@@ -566,8 +566,8 @@ namespace GALLANIX_Automation
 
                 //get data from table project_name
                 strSQL = "select ProjectName from project_name";
-                SQLiteCommand oSQLiteCommand1 = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                SQLiteCommand oSQLiteCommand = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
 
                 string strProjectName;
                 if (oSQLiteDataReader.Read() == true)
@@ -605,8 +605,8 @@ namespace GALLANIX_Automation
 
                 //get data from table generation
                 strSQL = "select GenerationNo from generation";
-                SQLiteCommand oSQLiteCommand1 = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                SQLiteCommand oSQLiteCommand = new SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
 
                 if (oSQLiteDataReader.Read() == true)
                 {
@@ -721,8 +721,8 @@ namespace GALLANIX_Automation
                 //get data from base table
                 strSQL = "select CoolTemperatureFrom,CoolTemperatureTo,ExistHeat,HeatTemperatureFrom,HeatTemperatureTo,TemperatureUnit,DefaultCoolTemperature,DefaultHeatTemperature"
                        + " from hvac_base_settings";
-                Finisar.SQLite.SQLiteCommand oSQLiteCommand1 = new Finisar.SQLite.SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                Finisar.SQLite.SQLiteCommand oSQLiteCommand = new Finisar.SQLite.SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
 
                 if (oSQLiteDataReader.Read() == true)
                 {
@@ -954,13 +954,13 @@ namespace GALLANIX_Automation
                 string strIconSelectedName;
                
 
-                Finisar.SQLite.SQLiteCommand oSQLiteCommand1; 
+                Finisar.SQLite.SQLiteCommand oSQLiteCommand; 
 
                 
                  strSQL = "select SystemID,SystemName,IconNormalName,IconSelectedName"
                    + " from system_define where IsVisible=1 order by SequenceNo";
-                oSQLiteCommand1 = new Finisar.SQLite.SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
-                oSQLiteDataReader = oSQLiteCommand1.ExecuteReader();
+                oSQLiteCommand = new Finisar.SQLite.SQLiteCommand(strSQL, pblVariable.goSqlite.GetSqlConnection());
+                oSQLiteDataReader = oSQLiteCommand.ExecuteReader();
 
 
 
@@ -1009,15 +1009,15 @@ namespace GALLANIX_Automation
         {
             try
             {
-                SetServiceVisible(false); 
+                SetVisibleOfSystem(false); 
 
                int idx;
 
-                int intOldBeginNoOfCurrentPage = (intCurPageNo - 1) * 6;
-                int intOldEndNoOfCurrentPage = intCurPageNo * 6 - 1;
-                if (intOldEndNoOfCurrentPage > marrayListSystem.Count - 1)
+                int intBeginNoOfCurrentPage = (intCurPageNo - 1) * 6;
+                int intEndNoOfCurrentPage = intCurPageNo * 6 - 1;
+                if (intEndNoOfCurrentPage > marrayListSystem.Count - 1)
                 {
-                    intOldEndNoOfCurrentPage = marrayListSystem.Count - 1;
+                    intEndNoOfCurrentPage = marrayListSystem.Count - 1;
                 }
 
 
@@ -1040,13 +1040,13 @@ namespace GALLANIX_Automation
                 }
                
 
-                int e =1; 
-                for (idx= intOldBeginNoOfCurrentPage; idx <= intOldEndNoOfCurrentPage; idx++)
+                int intIndex = 1;
+                for (idx= intBeginNoOfCurrentPage; idx <= intEndNoOfCurrentPage; idx++)
                 {
-                    pblVariable.StructSystem oSystemReader = (pblVariable.StructSystem)marrayListSystem[idx];
+                    pblVariable.StructSystem oSystem = (pblVariable.StructSystem)marrayListSystem[idx];
 
                    
-                    switch (e)
+                    switch (intIndex)
                     {
                         case 1:
                             pic = picSystem1;
@@ -1086,19 +1086,19 @@ namespace GALLANIX_Automation
 
                     string strFileName;
                     //set icon and file name of icon
-                    if (oSystemReader.ID == mintCurSystemID)
+                    if (oSystem.ID == mintCurSystemID)
                     {
-                        strFileName = oSystemReader.IconSelectedName;
+                        strFileName = oSystem.IconSelectedName;
 
                         //Set default system on area
                         if (mintCurSystemNo < 0)
                         {
-                            mintCurSystemNo = e;
+                            mintCurSystemNo = intIndex;
                         }
                     }
                     else
                     {
-                        strFileName = oSystemReader.IconNormalName;
+                        strFileName = oSystem.IconNormalName;
                     }
 
                     pic.Image = new Bitmap(strFolderPath + strFileName);
@@ -1108,16 +1108,16 @@ namespace GALLANIX_Automation
 
                     pic.Visible = true;
 
-                    lblIDInPan.Text = oSystemReader.ID.ToString();
-                    lblNameInPan.Text = oSystemReader.Name;
+                    lblIDInPan.Text = oSystem.ID.ToString();
+                    lblNameInPan.Text = oSystem.Name;
                     lblNameInPan.Visible = true;
 
-                    e++;
+                    intIndex++;
 
                 }
 
                 mintCurPageNoOfSystem = intCurPageNo;
-                lblPageOfService.Text = mintCurPageNoOfSystem.ToString() + " of " + mintTotalPagesOfSystem.ToString();
+                lblPageOfSystem.Text = mintCurPageNoOfSystem.ToString() + " of " + mintTotalPagesOfSystem.ToString();
 
 
 
@@ -1128,7 +1128,7 @@ namespace GALLANIX_Automation
             }
         }
 
-        private void SetServiceVisible(bool blnVisible)
+        private void SetVisibleOfSystem(bool blnVisible)
         {
             
             picSystem1.Visible = blnVisible;
@@ -1161,7 +1161,7 @@ namespace GALLANIX_Automation
         }
 
 
-        private void picPreviousPageForService_click(object sender, EventArgs e)
+        private void picPreviousPageInSystem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1190,7 +1190,7 @@ namespace GALLANIX_Automation
             }
         }
 
-        private void picNextPageForService_Click(object sender, EventArgs e)
+        private void picNextPageInSystem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1228,7 +1228,7 @@ namespace GALLANIX_Automation
             try
             {
                 PictureBox pic = null;
-                Label contorler = null;
+                Label lblID = null;
                 string strOldFileName = null;
 
                 string strFileName = null;
@@ -1240,32 +1240,32 @@ namespace GALLANIX_Automation
                     {
                         case 1:
                             pic = picSystem1;
-                            contorler = lblSystem1ID;
+                            lblID = lblSystem1ID;
                             break;
                         case 2:
                             pic = picSystem2;
-                            contorler = lblSystem2ID;
+                            lblID = lblSystem2ID;
                             break;
                         case 3:
                             pic = picSystem3;
-                            contorler = lblSystem3ID;
+                            lblID = lblSystem3ID;
                             break;
                         case 4:
                             pic = picSystem4;
-                            contorler = lblSystem4ID;
+                            lblID = lblSystem4ID;
                             break;
                         case 5:
                             pic = picSystem5;
-                            contorler = lblSystem5ID;
+                            lblID = lblSystem5ID;
                             break;
                         case 6:
                             pic = picSystem6;
-                            contorler = lblSystem6ID;
+                            lblID = lblSystem6ID;
                             break;
                     }
 
 
-                    if (contorler != null && int.Parse(contorler.Text) == intOldSystemID)
+                    if (lblID != null && int.Parse(lblID.Text) == intOldSystemID)
                     {
                         strOldFileName = GetIconNameOfSystem(intOldSystemID, true);
 

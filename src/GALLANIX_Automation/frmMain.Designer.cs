@@ -44,7 +44,7 @@ namespace GALLANIX_Automation
 			this.lblSystem6 = new System.Windows.Forms.Label();
 			this.lblSystem6ID = new System.Windows.Forms.Label();
 			this.picNextPageInSystem = new System.Windows.Forms.PictureBox();
-			this.lblPageOfService = new System.Windows.Forms.Label();
+			this.lblPageOfSystem = new System.Windows.Forms.Label();
 			this.panLine2 = new System.Windows.Forms.Panel();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
@@ -593,9 +593,9 @@ namespace GALLANIX_Automation
 			this.picPreviousPageInSystem.Name = "picPreviousPageInSystem";
 			this.picPreviousPageInSystem.Size = new System.Drawing.Size(40, 40);
 			this.picPreviousPageInSystem.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.picPreviousPageInSystem.Click += new System.EventHandler(this.picPreviousPageForService_click);
-			this.picPreviousPageInSystem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picPreviousPageForService_MouseDown);
-			this.picPreviousPageInSystem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picPreviousPageForService_MouseUp);
+			this.picPreviousPageInSystem.Click += new System.EventHandler(this.picPreviousPageInSystem_Click);
+			this.picPreviousPageInSystem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picPreviousPageInSystem_MouseDown);
+			this.picPreviousPageInSystem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picPreviousPageInSystem_MouseUp);
 			//
 			// picSystem1
 			//
@@ -729,15 +729,15 @@ namespace GALLANIX_Automation
 			this.picNextPageInSystem.Name = "picNextPageInSystem";
 			this.picNextPageInSystem.Size = new System.Drawing.Size(40, 40);
 			this.picNextPageInSystem.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.picNextPageInSystem.Click += new System.EventHandler(this.picNextPageForService_Click);
-			this.picNextPageInSystem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picNextPageForService_MouseDown);
-			this.picNextPageInSystem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picNextPageForService_MouseUp);
+			this.picNextPageInSystem.Click += new System.EventHandler(this.picNextPageInSystem_Click);
+			this.picNextPageInSystem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picNextPageInSystem_MouseDown);
+			this.picNextPageInSystem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picNextPageInSystem_MouseUp);
 			//
-			// lblPageOfService
+			// lblPageOfSystem
 			//
-			this.lblPageOfService.Location = new System.Drawing.Point(725, 117);
-			this.lblPageOfService.Name = "lblPageOfService";
-			this.lblPageOfService.Size = new System.Drawing.Size(72, 16);
+			this.lblPageOfSystem.Location = new System.Drawing.Point(725, 117);
+			this.lblPageOfSystem.Name = "lblPageOfSystem";
+			this.lblPageOfSystem.Size = new System.Drawing.Size(72, 16);
 			//
 			// panLine2
 			//
@@ -1349,7 +1349,7 @@ namespace GALLANIX_Automation
 			this.scrVOL.Location = new System.Drawing.Point(755, 110);
 			this.scrVOL.Name = "scrVOL";
 			this.scrVOL.Size = new System.Drawing.Size(30, 170);
-			this.scrVOL.ValueChanged += new System.EventHandler(this.vScrollBar1_ValueChanged);
+			this.scrVOL.ValueChanged += new System.EventHandler(this.scrVOL_ValueChanged);
 			//
 			// btnMusicAllOff
 			//
@@ -2390,7 +2390,7 @@ namespace GALLANIX_Automation
 			this.Controls.Add(this.lblSystem6);
 			this.Controls.Add(this.lblSystem6ID);
 			this.Controls.Add(this.picNextPageInSystem);
-			this.Controls.Add(this.lblPageOfService);
+			this.Controls.Add(this.lblPageOfSystem);
 			this.Controls.Add(this.panLine2);
 			this.ForeColor = System.Drawing.Color.White;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

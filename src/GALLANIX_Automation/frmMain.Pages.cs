@@ -56,7 +56,7 @@ namespace GALLANIX_Automation
 		private bool HandleShadeCommands(int intControlType)
 		{
 			bool blnIsSuccess=false;
-			bool blnIsError=false;
+			bool blnExecuted=false;
 			bool blnFoundCmd=false;
 			bool blnIsAborted=false;
 			///intControlType=0-Stop,1=Open,2=Close
@@ -159,7 +159,7 @@ namespace GALLANIX_Automation
 						bytFlag=1;
 					}
 
-					blnIsError=true;
+					blnExecuted=true;
 				}
 				sqliteDR.Close();	
 			}
@@ -198,7 +198,7 @@ namespace GALLANIX_Automation
 
 			}
 			
-			return blnIsError;
+			return blnExecuted;
 			
 		}
 
@@ -731,7 +731,7 @@ namespace GALLANIX_Automation
 			}
 		}
 
-		private void vScrollBar1_ValueChanged(object sender, System.EventArgs e)
+		private void scrVOL_ValueChanged(object sender, System.EventArgs e)
 		{
 			if(mblnNeedToHandleVOLEvent)
 			{
@@ -1118,8 +1118,8 @@ namespace GALLANIX_Automation
 
 				int intIndexOfGp=1;
 				pblVariable.StructPump structPumpTemp;
-				PictureBox picTemp,picTemp1;
-				Label lblTemp,lblTemp1;
+				PictureBox picPump,picPumpStatus;
+				Label lblPump,lblPumpStatus;
 				for(i=intFirstPos;i<=intLastPos;i++)
 				{
 					structPumpTemp=(pblVariable.StructPump )marrayListPumps[i];
@@ -1127,38 +1127,38 @@ namespace GALLANIX_Automation
 					switch(intIndexOfGp)
 					{
 						case 1:
-							picTemp=this.picPump1;
-							lblTemp=this.lblPump1;
+							picPump=this.picPump1;
+							lblPump=this.lblPump1;
 
-							picTemp1=this.picPumpStatus1;
-							lblTemp1=this.lblPumpStatus1;
+							picPumpStatus=this.picPumpStatus1;
+							lblPumpStatus=this.lblPumpStatus1;
 							break;
 						case 2:
-							picTemp=this.picPump2;
-							lblTemp=this.lblPump2;
+							picPump=this.picPump2;
+							lblPump=this.lblPump2;
 							
-							picTemp1=this.picPumpStatus2;
-							lblTemp1=this.lblPumpStatus2;
+							picPumpStatus=this.picPumpStatus2;
+							lblPumpStatus=this.lblPumpStatus2;
 							break;
 						case 3:
-							picTemp=this.picPump3;
-							lblTemp=this.lblPump3;
+							picPump=this.picPump3;
+							lblPump=this.lblPump3;
 							
-							picTemp1=this.picPumpStatus3;
-							lblTemp1=this.lblPumpStatus3;
+							picPumpStatus=this.picPumpStatus3;
+							lblPumpStatus=this.lblPumpStatus3;
 							break;
 						case 4:
-							picTemp=this.picPump4;
-							lblTemp=this.lblPump4;
+							picPump=this.picPump4;
+							lblPump=this.lblPump4;
 							
-							picTemp1=this.picPumpStatus4;
-							lblTemp1=this.lblPumpStatus4;
+							picPumpStatus=this.picPumpStatus4;
+							lblPumpStatus=this.lblPumpStatus4;
 							break;
 						default:
 							return;
 					}
-					picTemp.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + structPumpTemp.PicName);
-					lblTemp.Text=structPumpTemp.PumpName;
+					picPump.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + structPumpTemp.PicName);
+					lblPump.Text=structPumpTemp.PumpName;
 
 					intIndexOfGp++;
 					

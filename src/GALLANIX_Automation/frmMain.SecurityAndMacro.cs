@@ -125,16 +125,16 @@ namespace GALLANIX_Automation
             {
                 for (int i = 0; i < marrayListSecurityMode.Count; i++)
                 {
-                    pblVariable.StructSecurity StructSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
-                    if (StructSecurity.ID == intModeID)
+                    pblVariable.StructSecurity oSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
+                    if (oSecurity.ID == intModeID)
                     {
                         if (blnIsNormalIcon)
                         {
-                            sIconName = StructSecurity.IconNormalName;
+                            sIconName = oSecurity.IconNormalName;
                         }
                         else
                         {
-                            sIconName = StructSecurity.IconSelectedName;
+                            sIconName = oSecurity.IconSelectedName;
                         }
                         break;
                     }			
@@ -153,10 +153,10 @@ namespace GALLANIX_Automation
             {
                 for (int i = 0; i < marrayListSecurityMode.Count; i++)
                 {
-                    pblVariable.StructSecurity StructSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
-                    if (StructSecurity.ID == intModeID)
+                    pblVariable.StructSecurity oSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
+                    if (oSecurity.ID == intModeID)
                     {
-                        blnNeedPassword = StructSecurity.NeedPassword;
+                        blnNeedPassword = oSecurity.NeedPassword;
                         break;
                     }
                 }
@@ -258,10 +258,10 @@ namespace GALLANIX_Automation
             {
                 for (int i = 0; i < marrayListSecurityMode.Count; i++)
                 {
-                    pblVariable.StructSecurity StructSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
-                    if (StructSecurity.Name.Equals(strModeName))
+                    pblVariable.StructSecurity oSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
+                    if (oSecurity.Name.Equals(strModeName))
                     {
-                        intModeID = StructSecurity.ID;
+                        intModeID = oSecurity.ID;
                         break;
                     }
                 }
@@ -447,10 +447,10 @@ namespace GALLANIX_Automation
             {
                 for (int i = 0; i < marrayListSecurityMode.Count; i++)
                 {
-                    pblVariable.StructSecurity StructSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
-                    if (StructSecurity.ID == intCurModeID)
+                    pblVariable.StructSecurity oSecurity = (pblVariable.StructSecurity)marrayListSecurityMode[i];
+                    if (oSecurity.ID == intCurModeID)
                     {
-                        blnNeedPSW = StructSecurity.NeedPassword;
+                        blnNeedPSW = oSecurity.NeedPassword;
                         break;
                     }
                 }
@@ -637,12 +637,12 @@ namespace GALLANIX_Automation
                 reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
-                    pblVariable.StructMacro StructMacro;
-                    StructMacro.ID = int.Parse(reader.GetValue(0).ToString());
-                    StructMacro.Name = reader.GetValue(1).ToString();
-                    StructMacro.IconNormalName = reader.GetValue(2).ToString();
-                    StructMacro.IconSelectedName = reader.GetValue(3).ToString();
-                    marrayListMacro.Add(StructMacro);
+                    pblVariable.StructMacro oMacro;
+                    oMacro.ID = int.Parse(reader.GetValue(0).ToString());
+                    oMacro.Name = reader.GetValue(1).ToString();
+                    oMacro.IconNormalName = reader.GetValue(2).ToString();
+                    oMacro.IconSelectedName = reader.GetValue(3).ToString();
+                    marrayListMacro.Add(oMacro);
                 }
                 reader.Close();
 
@@ -680,8 +680,8 @@ namespace GALLANIX_Automation
                 int intRowNo = 1;
                 for (intStart=intStart;intStart<=intEnd;intStart++)
                 {
-                    pblVariable.StructMacro StructMacro;
-                    StructMacro = (pblVariable.StructMacro)marrayListMacro[intStart];
+                    pblVariable.StructMacro oMacro;
+                    oMacro = (pblVariable.StructMacro)marrayListMacro[intStart];
 
                     PictureBox picCell;
                     Label lblCellText, lblCellID;
@@ -722,20 +722,20 @@ namespace GALLANIX_Automation
                     }
                     string sIconFullName = pblVariable.gstrRootPathOfIcon ;
 
-                    if (mintCurMacroID == StructMacro.ID) //--- 通过图标定高低
+                    if (mintCurMacroID == oMacro.ID) //--- 通过图标定高低
                     {
-                        sIconFullName += StructMacro.IconSelectedName;
+                        sIconFullName += oMacro.IconSelectedName;
                         mintCurMacroNo = intRowNo;
                     }
                     else
                     {
-                        sIconFullName += StructMacro.IconNormalName;
+                        sIconFullName += oMacro.IconNormalName;
                     }
                     picCell.Image = new Bitmap(sIconFullName);
                     picCell.Visible = true;
-                    lblCellText.Text = StructMacro.Name;
+                    lblCellText.Text = oMacro.Name;
                     lblCellText.Visible = true;
-                    lblCellID.Text = StructMacro.ID.ToString();
+                    lblCellID.Text = oMacro.ID.ToString();
                     intRowNo++;
                 }
                 mintCurPageNoOfMacro = intCurPageNo;
@@ -975,16 +975,16 @@ namespace GALLANIX_Automation
             {
                 for (int i = 0; i < marrayListMacro.Count; i++)
                 {
-                    pblVariable.StructMacro StructMacro = (pblVariable.StructMacro)marrayListMacro[i];
-                    if (StructMacro.ID == intMacroID)
+                    pblVariable.StructMacro oMacro = (pblVariable.StructMacro)marrayListMacro[i];
+                    if (oMacro.ID == intMacroID)
                     {
                         if (blnIsNormalIcon)
                         {
-                            sIconName = StructMacro.IconNormalName;
+                            sIconName = oMacro.IconNormalName;
                         }
                         else
                         {
-                            sIconName = StructMacro.IconSelectedName;
+                            sIconName = oMacro.IconSelectedName;
                         }
                         break;
                     }
@@ -1100,7 +1100,7 @@ namespace GALLANIX_Automation
 
         #endregion         
         #region "进入服务模式"
-        private void picPreviousPageForService_ParentChanged(object sender, System.EventArgs e)
+        private void picPreviousPageInSystem_ParentChanged(object sender, System.EventArgs e)
         {
 
         }

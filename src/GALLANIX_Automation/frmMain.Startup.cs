@@ -305,7 +305,7 @@ namespace GALLANIX_Automation
             }
         }
 
-        private void picPreviousPageForService_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void picPreviousPageInSystem_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             try
             {
@@ -318,7 +318,7 @@ namespace GALLANIX_Automation
             }
         }
 
-        private void picPreviousPageForService_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void picPreviousPageInSystem_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             try
             {
@@ -331,7 +331,7 @@ namespace GALLANIX_Automation
             }
         }
 
-        private void picNextPageForService_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void picNextPageInSystem_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             try
             {
@@ -344,7 +344,7 @@ namespace GALLANIX_Automation
             }
         }
 
-        private void picNextPageForService_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void picNextPageInSystem_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             try
             {
@@ -392,7 +392,7 @@ namespace GALLANIX_Automation
         {
             bool blnExecuted = false;
 
-            bool blnExcuted = false;
+            bool blnSent = false;
             bool blnConfigReady = false;
             SQLiteDataReader oReader = null;
 
@@ -436,15 +436,15 @@ namespace GALLANIX_Automation
 
                     ushort ushRemark = 0;
 
-                    blnExcuted = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCode, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                    blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCode, bytParam0, bytParam1, ushRemark, intDelay, false, false);
 
-                    if (!blnExcuted)
+                    if (!blnSent)
                         break;
                 }
 
                 oReader.Close();
                
-                blnExecuted = blnExcuted;
+                blnExecuted = blnSent;
             }
             catch (Exception ex)
             {
@@ -482,7 +482,7 @@ namespace GALLANIX_Automation
         {
             bool blnExecuted = false;
 
-            bool blnExcuted = false;
+            bool blnSent = false;
             bool blnConfigReady = false;
             bool blnAborted = false;
             SQLiteDataReader oReader = null;
@@ -513,9 +513,9 @@ namespace GALLANIX_Automation
                         break;
                     }
 
-                    byte bytesubnet1;
+                    byte bytDestinationSubnetID;
                     if (!oReader.IsDBNull(0))
-                        bytesubnet1 = byte.Parse(oReader.GetValue(0).ToString());
+                        bytDestinationSubnetID = byte.Parse(oReader.GetValue(0).ToString());
                     else
                     {
                         intErr = 3;
@@ -523,9 +523,9 @@ namespace GALLANIX_Automation
                         break;
                     }
 
-                    byte deviceid1;
+                    byte bytDestinationDeviceID;
                     if (!oReader.IsDBNull(1))
-                        deviceid1 = byte.Parse(oReader.GetValue(1).ToString());
+                        bytDestinationDeviceID = byte.Parse(oReader.GetValue(1).ToString());
                     else
                     {
                         intErr = 3;
@@ -553,44 +553,44 @@ namespace GALLANIX_Automation
                             {
                                 bytParam0 = 3;
                                 bytParam1 = 0;
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
                             }
                             break;
                         case 1://cool
                             {
                                 bytParam0 = 3;
                                 bytParam1 = 1;
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
 
                                 bytParam0 = 6;
                                 bytParam1 = 0;
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
 
                                 bytParam0 = 4;
                                 bytParam1 = byte.Parse(this.cboCooTemp.Text);
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
                             }
                             break;
                         case 2://heat
                             {
                                 bytParam0 = 3;
                                 bytParam1 = 1;
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
 
                                 bytParam0 = 6;
                                 bytParam1 = 1;
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
 
                                 bytParam0 = 7;
                                 bytParam1 = byte.Parse(this.cboHeatTemp.Text);
-                                blnExcuted = pblVariable.goUDP.SendCommand(bytesubnet1, deviceid1, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
-                                if (!blnExcuted) { blnAborted = true; break; }
+                                blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
+                                if (!blnSent) { blnAborted = true; break; }
 
                             }
                             break;
@@ -1065,7 +1065,7 @@ namespace GALLANIX_Automation
                         this.Invoke(new EventHandler(this.UpdateMusicVOL));
                         break;
                     case 9:
-                        this.minPST10thOfSeconds = int.Parse(strValue1);
+                        this.mintPST10thOfSeconds = int.Parse(strValue1);
                         this.mintDuration10thOfSeconds = int.Parse(strValue2);
                         this.Invoke(new EventHandler(this.UpdateMusicPOSAndDuration));
                         break;

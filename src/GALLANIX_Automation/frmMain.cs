@@ -40,7 +40,7 @@ namespace GALLANIX_Automation
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label12;
 		private System.Windows.Forms.Label label13;
-		private System.Windows.Forms.Label lblPageOfService;
+		private System.Windows.Forms.Label lblPageOfSystem;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label lblResultOfLight;
 		private System.Windows.Forms.PictureBox picNextFloorInLight;
@@ -271,7 +271,7 @@ namespace GALLANIX_Automation
 		private System.Windows.Forms.Panel panBlank;
 		private System.Windows.Forms.Panel panLine1;
 		private int mintCurPageNoOfSystem = 0;
-		private int mintTotalPagesOfSystem = 0;//Total pages of service page
+		private int mintTotalPagesOfSystem = 0;//Total pages of systems
 		private pblVariable.StructACBaseSettings moACBaseSettings;
 		#endregion
 
@@ -295,7 +295,7 @@ namespace GALLANIX_Automation
 		private string mstrMusicSongName = null;
 		private string mstrMusicSinger = null;
 		private int mintDuration10thOfSeconds = 0;
-		private int minPST10thOfSeconds = 0;
+		private int mintPST10thOfSeconds = 0;
 		private int mintMusicVOLPercent = 0;
 		private bool mblnNeedToHandleVOLEvent = true;//if to handle the vol change event
 

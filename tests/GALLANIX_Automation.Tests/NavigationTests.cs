@@ -22,17 +22,17 @@ namespace GALLANIX_Automation.Tests
 		[Fact]
 		public void SystemBarPagesAndShowsEachSystemsScreen()
 		{
-			if (P.Text("lblPageOfService") != "1 of 2")
-				P.Tap("picNextPageInSystem", "picNextPageForService_Click");
+			if (P.Text("lblPageOfSystem") != "1 of 2")
+				P.Tap("picNextPageInSystem", "picNextPageInSystem_Click");
 			Assert.Equal("Lighting", P.Text("lblSystem1"));
-			P.Tap("picNextPageInSystem", "picNextPageForService_Click");
-			Assert.Equal("2 of 2", P.Text("lblPageOfService"));
+			P.Tap("picNextPageInSystem", "picNextPageInSystem_Click");
+			Assert.Equal("2 of 2", P.Text("lblPageOfSystem"));
 			Assert.Equal("Pumps", P.Text("lblSystem3"));
 			Assert.False(P.Visible("picSystem4"));
-			P.Tap("picNextPageInSystem", "picNextPageForService_Click");
-			Assert.Equal("1 of 2", P.Text("lblPageOfService"));
-			P.Tap("picPreviousPageInSystem", "picPreviousPageForService_click");
-			Assert.Equal("2 of 2", P.Text("lblPageOfService"));
+			P.Tap("picNextPageInSystem", "picNextPageInSystem_Click");
+			Assert.Equal("1 of 2", P.Text("lblPageOfSystem"));
+			P.Tap("picPreviousPageInSystem", "picPreviousPageInSystem_Click");
+			Assert.Equal("2 of 2", P.Text("lblPageOfSystem"));
 
 			string[] arrayPanels = { "panLight", "panHVAC", "panMusic", "panSecurity", "panMacro", "panShade", "panCamera", "panService", "panPumps" };
 			for (int intID = 1; intID <= 9; intID++)

@@ -197,7 +197,7 @@ namespace GALLANIX_Automation.Tests
 						return;
 					}
 				}
-				Tap("picNextPageInSystem", "picNextPageForService_Click");
+				Tap("picNextPageInSystem", "picNextPageInSystem_Click");
 			}
 			throw new InvalidOperationException("No system " + intSystemID);
 		}
