@@ -6,13 +6,13 @@ using Xunit;
 
 namespace GALLANIX_Automation.Tests
 {
-	//the jobs that drive the bus, from the form's own controls to what the device stand-in took
+	//what drives the bus, from the form's own controls to what the device stand-in took
 	[Collection("Panel")]
-	public class BusJobTests
+	public class BusCommandTests
 	{
 		private readonly PanelFixture P;
 
-		public BusJobTests(PanelFixture oFixture)
+		public BusCommandTests(PanelFixture oFixture)
 		{
 			P = oFixture;
 			P.Panel();
