@@ -1175,7 +1175,7 @@ namespace GALLANIX_Automation
                 }
                 else
                 {
-                    intNextPageNo = (byte)(mintCurPageNoOfSystem - 1);
+                    intNextPageNo = mintCurPageNoOfSystem - 1;
                 }
 
                 ShowSystem(intNextPageNo);
@@ -1200,17 +1200,17 @@ namespace GALLANIX_Automation
 
 
 
-                byte btNextPageNo;
+                int intNextPageNo;
                 if (mintCurPageNoOfSystem == mintTotalPagesOfSystem)
                 {
-                    btNextPageNo = 1;
+                    intNextPageNo = 1;
                 }
                 else
                 {
-                    btNextPageNo = (byte)(mintCurPageNoOfSystem + 1);
+                    intNextPageNo = mintCurPageNoOfSystem + 1;
                 }
 
-                ShowSystem(btNextPageNo);
+                ShowSystem(intNextPageNo);
             }
             catch (Exception ex)
             {

@@ -62,8 +62,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				byte Level=75;
-				HandleLightCMD(Level,"75%");
+				HandleLightCMD(75,"75%");
 			}
 			catch(Exception err)
 			{
@@ -101,9 +100,6 @@ namespace GALLANIX_Automation
 			catch(Exception err)
 			{
 				MessageBox.Show(err.Message);
-			}
-			finally
-			{
 			}
 		}
 		private void cboFloorOfLight_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -359,9 +355,6 @@ namespace GALLANIX_Automation
 			{
 				MessageBox.Show(err.Message);
 			}
-			finally
-			{
-			}
 		}
 		private void button6_Click(object sender, System.EventArgs e)
 		{
@@ -375,7 +368,7 @@ namespace GALLANIX_Automation
 				byteValue=(byte)(100-byteValue);
 				if(byteValue>0)
 					byteValue--;
-				scrollbarLight.Value=(byte)(100-byteValue);
+				scrollbarLight.Value=100-byteValue;
 				lblLevel.Text=byteValue.ToString() + "%";
 			}
 			catch(Exception err)
@@ -391,7 +384,7 @@ namespace GALLANIX_Automation
 				byteValue=(byte)(100-byteValue);
 				if(byteValue<100)
 					byteValue++;
-				scrollbarLight.Value=(byte)(100-byteValue);
+				scrollbarLight.Value=100-byteValue;
 				lblLevel.Text=byteValue.ToString() + "%";
 			}
 			catch(Exception err)
@@ -685,9 +678,6 @@ namespace GALLANIX_Automation
 			{
 				MessageBox.Show(err.Message);
 			}
-			finally
-			{
-			}
 		}
 
 		private void cboZoneInMusic_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -707,7 +697,7 @@ namespace GALLANIX_Automation
 					byteValue--;
 				else
 					HandleMusicVOLControl(byteValue);
-				scrVOL.Value=(byte)(100-byteValue);
+				scrVOL.Value=100-byteValue;
 				lblVOL.Text=byteValue.ToString() + "%";
 			}
 			catch(Exception err)
@@ -725,7 +715,7 @@ namespace GALLANIX_Automation
 					byteValue++;
 				else
 					HandleMusicVOLControl(byteValue);
-				scrVOL.Value=(byte)(100-byteValue);
+				scrVOL.Value=100-byteValue;
 				lblVOL.Text=byteValue.ToString() + "%";
 			}
 			catch(Exception err)

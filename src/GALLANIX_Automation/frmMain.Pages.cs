@@ -287,15 +287,12 @@ namespace GALLANIX_Automation
 			{
 			    
 
-				byte[] binImageInfo=new byte[100000];
-
 				HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(strURL);
 								
 				request.Credentials=new NetworkCredential(strUserName,strPSW);
 				
 				WebResponse response = request.GetResponse();
-				Stream tempStream = response.GetResponseStream();
-				Stream stream = tempStream = response.GetResponseStream();
+				Stream stream = response.GetResponseStream();
 
 				try
 				{
@@ -303,7 +300,7 @@ namespace GALLANIX_Automation
 
 					try
 					{
-						imgTemp=new Bitmap(tempStream);
+						imgTemp=new Bitmap(stream);
 					}
 					catch(System.Exception objError)
 					{
@@ -316,7 +313,7 @@ namespace GALLANIX_Automation
 				}
 				finally
 				{
-					if(stream!=null) ((IDisposable)stream).Dispose();
+					if(stream!=null) stream.Dispose();
 				}
 														
 			}

@@ -426,13 +426,8 @@ namespace GALLANIX_Automation
                         sStatus = "Unknown"; //未知
                         break;
                 }
-                if (bResult == 1)
-                {
-                }
-                else
-                {
+                if (bResult != 1)
                     lblResultOfSecurity.ForeColor = Color.Red;
-                }
                 lblResultOfSecurity.Text = sStatus;
                 lblResultOfSecurity.Refresh();
 
@@ -513,7 +508,7 @@ namespace GALLANIX_Automation
                 strSecurityPSW = txtPasswordOfSecurity.Text.Trim();
                 if (strSecurityPSW.Length == 4)
                 {
-                    if (strSecurityPSW.ToString().Equals(mstrSecurityPassword))
+                    if (strSecurityPSW.Equals(mstrSecurityPassword))
                     {
                         HandleSecurityExecute();
                     }
@@ -678,7 +673,7 @@ namespace GALLANIX_Automation
                 if (intEnd > marrayListMacro.Count - 1) intEnd = marrayListMacro.Count - 1;
 
                 int intRowNo = 1;
-                for (intStart=intStart;intStart<=intEnd;intStart++)
+                for (;intStart<=intEnd;intStart++)
                 {
                     pblVariable.StructMacro oMacro;
                     oMacro = (pblVariable.StructMacro)marrayListMacro[intStart];
@@ -871,13 +866,8 @@ namespace GALLANIX_Automation
                         sStatus = "Unknown"; //未知
                         break;
                 }
-                if (bResult == 1)
-                {
-                }
-                else
-                {
+                if (bResult != 1)
                     lblResultOfMacro.ForeColor = Color.Red;
-                }
                 lblResultOfMacro.Text = sStatus;
                 lblResultOfMacro.Refresh();
                 
@@ -1008,9 +998,6 @@ namespace GALLANIX_Automation
             {
                 System.Windows.Forms.MessageBox.Show(expthrown.Message);
             }            
-            finally
-            {
-            }
         }
 
         private void picMacro2_Click(object sender, System.EventArgs e)
@@ -1025,9 +1012,6 @@ namespace GALLANIX_Automation
             {
                 System.Windows.Forms.MessageBox.Show(expthrown.Message);
             }            
-            finally
-            {                
-            }
         }
 
         private void picMacro3_Click(object sender, System.EventArgs e)
@@ -1042,9 +1026,6 @@ namespace GALLANIX_Automation
             {
                 System.Windows.Forms.MessageBox.Show(expthrown.Message);
             }            
-            finally
-            {                
-            }
         }
 
         private void picMacro4_Click(object sender, System.EventArgs e)
@@ -1059,9 +1040,6 @@ namespace GALLANIX_Automation
             {
                 System.Windows.Forms.MessageBox.Show(expthrown.Message);
             }            
-            finally
-            {                
-            }
         }
 
         private void picMacro5_Click(object sender, System.EventArgs e)
@@ -1076,9 +1054,6 @@ namespace GALLANIX_Automation
             {
                 System.Windows.Forms.MessageBox.Show(expthrown.Message);
             }            
-            finally
-            {                
-            }
         }
 
         private void picMacro6_Click(object sender, System.EventArgs e)
@@ -1093,9 +1068,6 @@ namespace GALLANIX_Automation
             {
                 System.Windows.Forms.MessageBox.Show(expthrown.Message);
             }            
-            finally
-            {                
-            }
         }
 
         #endregion         

@@ -283,7 +283,7 @@ namespace GALLANIX_Automation
         {
             try
             {
-                string strIcon = pblSysFunction.pblGetIconRooPath() + "left.jpg"; ;
+                string strIcon = pblSysFunction.pblGetIconRooPath() + "left.jpg";
                 this.picPREVPageOfMacro.Image = new Bitmap(strIcon);
             }
             catch (Exception ex)
@@ -322,7 +322,7 @@ namespace GALLANIX_Automation
         {
             try
             {
-                string strIcon = pblSysFunction.pblGetIconRooPath() + "left.jpg"; ;
+                string strIcon = pblSysFunction.pblGetIconRooPath() + "left.jpg";
                 this.picPreviousPageInSystem.Image = new Bitmap(strIcon);
             }
             catch (Exception ex)
@@ -348,7 +348,7 @@ namespace GALLANIX_Automation
         {
             try
             {
-                string strIcon = pblSysFunction.pblGetIconRooPath() + "right.jpg"; ;
+                string strIcon = pblSysFunction.pblGetIconRooPath() + "right.jpg";
                 this.picNextPageInSystem.Image = new Bitmap(strIcon);
             }
             catch (Exception ex)
@@ -381,9 +381,6 @@ namespace GALLANIX_Automation
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-            }
-            finally
-            {
             }
         }
 
