@@ -125,7 +125,7 @@ namespace GALLANIX_Automation
             socket = pblVariable.goUDP.GetUDPSocket();
             pblVariable.gstrBroadcastIPAddress = "192.168.0.255";
             IPAddress remoteAddr = IPAddress.Parse(pblVariable.gstrBroadcastIPAddress);
-            int portNo = 6000;
+            int portNo = CONST.CONST_UDP_PORT;
             IPEndPoint sendEndPoint = new IPEndPoint(remoteAddr, portNo);
             socket.SendTo(strToSend, 0, strToSend.Length, SocketFlags.None, sendEndPoint);
 
@@ -174,7 +174,7 @@ namespace GALLANIX_Automation
             socket = pblVariable.goUDP.GetUDPSocket();
             pblVariable.gstrBroadcastIPAddress = "192.168.0.255";
             IPAddress remoteAddr = IPAddress.Parse(pblVariable.gstrBroadcastIPAddress);
-            int portNo = 6000;
+            int portNo = CONST.CONST_UDP_PORT;
             IPEndPoint sendEndPoint = new IPEndPoint(remoteAddr, portNo);
             socket.SendTo(strToSend, 0, strToSend.Length, SocketFlags.None, sendEndPoint);
 
@@ -435,8 +435,8 @@ namespace GALLANIX_Automation
                 oSQLiteDataReader.Close();
 
                 //table for Music Source
-                mintTotalPagesOfMusicSource = marrayListMusicSource.Count / 4;
-                if ((marrayListMusicSource.Count % 4) != 0)
+                mintTotalPagesOfMusicSource = marrayListMusicSource.Count / CONST.CONST_MAX_MUSIC_SOURCE_EACH_PAGE;
+                if ((marrayListMusicSource.Count % CONST.CONST_MAX_MUSIC_SOURCE_EACH_PAGE) != 0)
                 {
                     mintTotalPagesOfMusicSource = mintTotalPagesOfMusicSource + 1;
                 }
@@ -499,8 +499,8 @@ namespace GALLANIX_Automation
                 SetVisibleOfMusicSource(false); 
                
 
-                int intBeginNoOfCurrentPage = (intCurPageNo - 1) * 4;
-                int intEndNoOfCurrentPage = intCurPageNo * 4 - 1;
+                int intBeginNoOfCurrentPage = (intCurPageNo - 1) * CONST.CONST_MAX_MUSIC_SOURCE_EACH_PAGE;
+                int intEndNoOfCurrentPage = intCurPageNo * CONST.CONST_MAX_MUSIC_SOURCE_EACH_PAGE - 1;
                 if (intEndNoOfCurrentPage > marrayListMusicSource.Count - 1)
                 {
                     intEndNoOfCurrentPage = marrayListMusicSource.Count - 1;
@@ -990,8 +990,8 @@ namespace GALLANIX_Automation
                 oSQLiteDataReader.Close();
 
 
-                mintTotalPagesOfSystem = marrayListSystem.Count / 6;
-                if ((marrayListSystem.Count % 6) > 0)
+                mintTotalPagesOfSystem = marrayListSystem.Count / CONST.CONST_MAX_SYSTEM_EACH_PAGE;
+                if ((marrayListSystem.Count % CONST.CONST_MAX_SYSTEM_EACH_PAGE) > 0)
                 {
                     mintTotalPagesOfSystem = mintTotalPagesOfSystem + 1;
                 }
@@ -1013,8 +1013,8 @@ namespace GALLANIX_Automation
 
                int idx;
 
-                int intBeginNoOfCurrentPage = (intCurPageNo - 1) * 6;
-                int intEndNoOfCurrentPage = intCurPageNo * 6 - 1;
+                int intBeginNoOfCurrentPage = (intCurPageNo - 1) * CONST.CONST_MAX_SYSTEM_EACH_PAGE;
+                int intEndNoOfCurrentPage = intCurPageNo * CONST.CONST_MAX_SYSTEM_EACH_PAGE - 1;
                 if (intEndNoOfCurrentPage > marrayListSystem.Count - 1)
                 {
                     intEndNoOfCurrentPage = marrayListSystem.Count - 1;
@@ -1234,7 +1234,7 @@ namespace GALLANIX_Automation
                 string strFileName = null;
 
                 //change old icon
-                if (intOldSystemNo >= 1 && intOldSystemNo <= 6)
+                if (intOldSystemNo >= 1 && intOldSystemNo <= CONST.CONST_MAX_SYSTEM_EACH_PAGE)
                 {
                     switch (intOldSystemNo)
                     {
@@ -1318,32 +1318,32 @@ namespace GALLANIX_Automation
                 //show this system content
                 switch (intCurSystemID)
                 {
-                    case 1:
+                    case CONST.CONST_SYS_LIGHT:
                         panLight.Visible = true;
                         break;
-                    case 2:
+                    case CONST.CONST_SYS_HVAC:
                         panHVAC.Visible = true;
                         break;
-                    case 7:
+                    case CONST.CONST_SYS_CAMERA:
                         panCamera.Visible = true;
                         break;
-                    case 5:
+                    case CONST.CONST_SYS_MACRO:
                         panMacro.Visible = true;
                         break;
-                    case 3:
+                    case CONST.CONST_SYS_MUSIC:
                         panMusic.Visible = true;
                         pblVariable.gblnNeedReadMusicZonePower = true;
                         break;
-                    case 4:
+                    case CONST.CONST_SYS_SECURITY:
                         panSecurity.Visible = true;
                         break;
-                    case 6:
+                    case CONST.CONST_SYS_SHADE:
                         panShade.Visible = true;
                         break;
-                    case 8:
+                    case CONST.CONST_SYS_SERVICE:
                         panService.Visible = true;
                         break;
-                    case 9:
+                    case CONST.CONST_SYS_PUMP:
                         panPumps.Visible = true;
                         break;
                 }

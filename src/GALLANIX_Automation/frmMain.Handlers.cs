@@ -62,7 +62,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleLightCMD(75,"75%");
+				HandleLightCMD(CONST.CONST_LIGHT_LEVEL_TYPE_ID_75_PERCENT,"75%");
 			}
 			catch(Exception err)
 			{
@@ -73,7 +73,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleLightCMD(50,"50%");
+				HandleLightCMD(CONST.CONST_LIGHT_LEVEL_TYPE_ID_50_PERCENT,"50%");
 			}
 			catch(Exception err)
 			{
@@ -84,7 +84,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleLightCMD(30,"30%");
+				HandleLightCMD(CONST.CONST_LIGHT_LEVEL_TYPE_ID_30_PERCENT,"30%");
 			}
 			catch(Exception err)
 			{
@@ -95,7 +95,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleLightCMD(0,"All Off");
+				HandleLightCMD(CONST.CONST_LIGHT_LEVEL_TYPE_ID_0_PERCENT,"All Off");
 			}
 			catch(Exception err)
 			{
@@ -397,7 +397,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strMsg="Cool with current TEMP";
-				HandleCommandsOfAC(1,strMsg);
+				HandleCommandsOfAC(CONST.CONST_AC_OPERATION_TYPE_COOL,strMsg);
 			}
 			catch(Exception err)
 			{
@@ -409,7 +409,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strMsg="Heat with current TEMP";
-				HandleCommandsOfAC(2,strMsg);
+				HandleCommandsOfAC(CONST.CONST_AC_OPERATION_TYPE_HEAT,strMsg);
 			}
 			catch(Exception err)
 			{
@@ -421,7 +421,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strMsg="All AC off";
-				HandleCommandsOfAC(0,strMsg);
+				HandleCommandsOfAC(CONST.CONST_AC_OPERATION_TYPE_ALL_OFF,strMsg);
 			}
 			catch(Exception err)
 			{
@@ -480,12 +480,12 @@ namespace GALLANIX_Automation
 				lblResultOfMusic.ForeColor= System.Drawing.Color.Gray;
 				lblResultOfMusic.Text="Executing,please wait...";
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-					1,byteSourceID,0,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_POWER_ON,byteSourceID,0,false,false);
 				if(blnRunOK)
 				{
-					pblFunction.pblDelay(67);
+					pblFunction.pblDelay(CONST.CONST_MIN_DELAY_MILLISECONDS);
 					blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-						2,byteSourceID,0,false,false);
+						CONST.CONST_MUSIC_CMD_TYPE_SOURCE,byteSourceID,0,false,false);
 				}
 			}
 			catch(Exception err)
@@ -553,7 +553,7 @@ namespace GALLANIX_Automation
 				lblResultOfMusic.ForeColor= System.Drawing.Color.Gray;
 				lblResultOfMusic.Text="Executing,please wait...";
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-					3,byteSourceID,0,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_PREV_SONG,byteSourceID,0,false,false);
 				pblVariable.gblnNeedReadMusicAblum=true;
 			}
 			catch(Exception err)
@@ -585,7 +585,7 @@ namespace GALLANIX_Automation
 				lblResultOfMusic.ForeColor= System.Drawing.Color.Gray;
 				lblResultOfMusic.Text="Executing,please wait...";
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-					4,byteSourceID,0,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_NEXT_SONG,byteSourceID,0,false,false);
 				pblVariable.gblnNeedReadMusicAblum=true;
 			}
 			catch(Exception err)
@@ -617,7 +617,7 @@ namespace GALLANIX_Automation
 				lblResultOfMusic.ForeColor= System.Drawing.Color.Gray;
 				lblResultOfMusic.Text="Executing,please wait...";
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-					5,byteSourceID,0,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_PLAY_PAUSE,byteSourceID,0,false,false);
 				pblVariable.gblnNeedReadMusicAblum=true;
 			}
 			catch(Exception err)
@@ -670,7 +670,7 @@ namespace GALLANIX_Automation
 				byte byteSourceID=0;
 				byte byteVOLValue=GetVOLValue(byteVOLPercent);
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-					11,byteSourceID,byteVOLValue,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_VOL_CONTROL,byteSourceID,byteVOLValue,false,false);
 				if(blnRunOK)
 					lblVOL.Text=byteVOLPercent.ToString() + " %";
 			}
@@ -732,7 +732,7 @@ namespace GALLANIX_Automation
 				lblResultOfMusic.ForeColor= System.Drawing.Color.Gray;
 				lblResultOfMusic.Text="Executing,please wait...";
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,
-					0,0,0,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_POWER_OFF,0,0,false,false);
 				pblVariable.gblnNeedReadMusicAblum=true;
 			}
 			catch(Exception err)
@@ -764,7 +764,7 @@ namespace GALLANIX_Automation
 				lblResultOfMusic.ForeColor= System.Drawing.Color.Gray;
 				lblResultOfMusic.Text="Executing,please wait...";
 				blnRunOK= pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,0,
-					12,0,0,false,false);
+					CONST.CONST_MUSIC_CMD_TYPE_ALL_OFF,0,0,false,false);
 			}
 			catch(Exception err)
 			{
@@ -828,8 +828,8 @@ namespace GALLANIX_Automation
 					marrayListSecurityMode.Add(oSecurity);
 				}
 				oReader.Close();
-				mintTotalPagesOfSecurity=this.marrayListSecurityMode.Count / 6;
-				if( (this.marrayListSecurityMode.Count % 6)>0 )
+				mintTotalPagesOfSecurity=this.marrayListSecurityMode.Count / CONST.CONST_MAX_SECURITY_MODE_EACH_PAGE;
+				if( (this.marrayListSecurityMode.Count % CONST.CONST_MAX_SECURITY_MODE_EACH_PAGE)>0 )
 					mintTotalPagesOfSecurity++;
 				if(mintTotalPagesOfSecurity > 1)
 				{
@@ -881,8 +881,8 @@ namespace GALLANIX_Automation
 			{
 				SetVisibleOfSecurity(false);
 				int i;
-				int intStart= (intCurPageNo-1)*6;
-				int intEnd= intCurPageNo*6-1;
+				int intStart= (intCurPageNo-1)*CONST.CONST_MAX_SECURITY_MODE_EACH_PAGE;
+				int intEnd= intCurPageNo*CONST.CONST_MAX_SECURITY_MODE_EACH_PAGE-1;
 				if(intEnd>(marrayListSecurityMode.Count-1))
 					intEnd=marrayListSecurityMode.Count-1;
 				int intIndex=1;

@@ -81,17 +81,17 @@ namespace GALLANIX_Automation
 				strFilePath=pblVariable.gstrRootPathOfIcon;
 				switch(intControlType)
 				{
-					case 1: //OPEN
+					case CONST.CONST_SHADE_OPEN:
 						strFilePath=strFilePath+"shade_open_s.jpg";
 						this.picShadeOpen.Image=new Bitmap(strFilePath);
 						this.picShadeOpen.Refresh();
 						break;
-					case 0: //STOP
+					case CONST.CONST_SHADE_STOP:
 						strFilePath=strFilePath+"shade_stop_s.jpg";
 						this.picShadeStop.Image=new Bitmap(strFilePath);
 						this.picShadeStop.Refresh();
 						break;
-					case 2: //CLOSE
+					case CONST.CONST_SHADE_CLOSE:
 						strFilePath=strFilePath+"shade_close_s.jpg";
 						this.picShadeClose.Image=new Bitmap(strFilePath);
 						this.picShadeClose.Refresh();
@@ -135,7 +135,7 @@ namespace GALLANIX_Automation
 					intDelayAfterSend=int.Parse(sqliteDR.GetValue(6).ToString());
 
 					
-					if(intDelayAfterSend<67) intDelayAfterSend=67;
+					if(intDelayAfterSend<CONST.CONST_MIN_DELAY_MILLISECONDS) intDelayAfterSend=CONST.CONST_MIN_DELAY_MILLISECONDS;
 
 					blnIsSuccess=pblVariable.goUDP.SendCommand(byteSubnetID,byteDeviceID,byteAction,byteTargetAddress,ushortFirstParameter,ushortSecondParameter,intDelayAfterSend,false,false);
 					
@@ -151,12 +151,12 @@ namespace GALLANIX_Automation
 				{
 					if(!blnFoundCmd)
 					{
-						bytFlag=2; //not found command
+						bytFlag=CONST.CONST_RESULT_NO_DATA;
 
 					}
 					else
 					{
-						bytFlag=1;
+						bytFlag=CONST.CONST_RESULT_SUCCESS;
 					}
 
 					blnExecuted=true;
@@ -173,23 +173,23 @@ namespace GALLANIX_Automation
 
 				switch(bytFlag)
 				{
-					case 0:
+					case CONST.CONST_RESULT_FAIL:
 						strResult="Sorry!Failed!";
 						break;
-					case 1:
+					case CONST.CONST_RESULT_SUCCESS:
 						strResult="Executed";
 						break;
-					case 2:
+					case CONST.CONST_RESULT_NO_DATA:
 						strResult="OOps! Check Configuration!";
 						break;
-					case 3:
+					case CONST.CONST_RESULT_INVALID_DATA:
 						strResult="Invalid Data!";
 						break;
 					default:
 						strResult="Unknown";
 						break;
 				}
-				if(bytFlag!=1)
+				if(bytFlag!=CONST.CONST_RESULT_SUCCESS)
 				{
 					this.lblResultOfShade.ForeColor=Color.Red;
 				}				
@@ -207,7 +207,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleShadeCommands(1);
+				HandleShadeCommands(CONST.CONST_SHADE_OPEN);
 			}
 			catch(System.Exception objError)
 			{
@@ -223,7 +223,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleShadeCommands(2);
+				HandleShadeCommands(CONST.CONST_SHADE_CLOSE);
 			}
 			catch(System.Exception objError)
 			{
@@ -238,7 +238,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				HandleShadeCommands(0);
+				HandleShadeCommands(CONST.CONST_SHADE_STOP);
 			}
 			catch(System.Exception objError)
 			{
@@ -341,7 +341,7 @@ namespace GALLANIX_Automation
 					if(mstrCurURLOfJPEG1!=null) picCamera1.Image=GetImageOfCamera(mstrCurURLOfJPEG1,mstrUserNameOfCamera1,mstrPSWOfCamera1);
 					if(mstrCurURLOfJPEG2!=null) picCamera2.Image=GetImageOfCamera(mstrCurURLOfJPEG2,mstrUserNameOfCamera2,mstrPSWOfCamera2);
 					
-					System.Threading.Thread.Sleep(15);
+					System.Threading.Thread.Sleep(CONST.CONST_DELAY_OF_CAMERA);
 					System.Windows.Forms.Application.DoEvents();
 				}
 			}
@@ -368,8 +368,8 @@ namespace GALLANIX_Automation
 			{
 				int i;
 
-				int intFirstPos=(intCurPageNo-1)*2;
-				int intLastPos=intCurPageNo*2-1;
+				int intFirstPos=(intCurPageNo-1)*CONST.CONST_MAX_CAMERA_EACH_PAGE;
+				int intLastPos=intCurPageNo*CONST.CONST_MAX_CAMERA_EACH_PAGE-1;
 				
 				if(intLastPos>marrayListCamera.Count-1) intLastPos=marrayListCamera.Count-1;
 
@@ -458,8 +458,8 @@ namespace GALLANIX_Automation
 				sqliteDR.Close();
 
 				//cal the total pages
-				mintTotalPagesOfCamera=marrayListCamera.Count/2;
-				if(marrayListCamera.Count%2>0) mintTotalPagesOfCamera++;
+				mintTotalPagesOfCamera=marrayListCamera.Count/CONST.CONST_MAX_CAMERA_EACH_PAGE;
+				if(marrayListCamera.Count%CONST.CONST_MAX_CAMERA_EACH_PAGE>0) mintTotalPagesOfCamera++;
 
 			}
 			catch(System.Exception objError)
@@ -651,17 +651,17 @@ namespace GALLANIX_Automation
 					{
 						if(pblVariable.gintCount%10==0 || pblVariable.gblnNeedReadMusicZonePower)
 						{
-							pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,8,0,0,true,true);
+							pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_READ_ZONE_STATUS,0,0,true,true);
 							if(pblVariable.gblnNeedReadMusicZonePower) pblVariable.gblnNeedReadMusicZonePower=false;
 						}
 
 						if(this.lblTitleOfTrack.Visible && pblVariable.gbyteSourceIDOfMusic>0 )
 						{
-							pblVariable.goUDP.MusicControl(	mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,9,pblVariable.gbyteSourceIDOfMusic,0,true,true);
+							pblVariable.goUDP.MusicControl(	mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_READ_PLAYING_INFO,pblVariable.gbyteSourceIDOfMusic,0,true,true);
 
 							if(this.panMusic.Visible && this.lblTitleOfTrack.Visible && pblVariable.gblnNeedReadMusicAblum)
 							{
-								pblVariable.goUDP.MusicControl(	mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,10,pblVariable.gbyteSourceIDOfMusic,0,true,true);
+								pblVariable.goUDP.MusicControl(	mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_READ_ALBUM_INFO,pblVariable.gbyteSourceIDOfMusic,0,true,true);
 								pblVariable.gblnNeedReadMusicAblum=false;
 							}
 						
@@ -669,7 +669,7 @@ namespace GALLANIX_Automation
 						
 					}
 
-					System.Threading.Thread.Sleep(1000);
+					System.Threading.Thread.Sleep(CONST.CONST_DELAY_OF_READ_MUSIC_STATUS);
 
 					pblVariable.gintCount=pblVariable.gintCount+1;
 					if(pblVariable.gintCount>1000) pblVariable.gintCount=0;
@@ -761,7 +761,7 @@ namespace GALLANIX_Automation
 				this.lblResultOfMusic.Text="Executing,please wait...";
 				this.lblResultOfMusic.Refresh();
 
-				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,3,byteOption,0,false,false);
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_PREV_SONG,byteOption,0,false,false);
 			}
 			catch(System.Exception objError)
 			{
@@ -809,7 +809,7 @@ namespace GALLANIX_Automation
 				this.lblResultOfMusic.Text="Executing,please wait...";
 				this.lblResultOfMusic.Refresh();
 
-				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,4,byteOption,0,false,false);
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_NEXT_SONG,byteOption,0,false,false);
 			}
 			catch(System.Exception objError)
 			{
@@ -851,7 +851,7 @@ namespace GALLANIX_Automation
 				this.lblResultOfMusic.Text="Executing,please wait...";
 				this.lblResultOfMusic.Refresh();
 
-				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,5,byteOption,0,false,false);
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_PLAY_PAUSE,byteOption,0,false,false);
 			}
 			catch(System.Exception objError)
 			{
@@ -885,7 +885,7 @@ namespace GALLANIX_Automation
 				this.lblResultOfMusic.Text="Executing,please wait...";
 				this.lblResultOfMusic.Refresh();
 
-				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,0,0,0,false,false);
+				blnIsHanldeSuccess=pblVariable.goUDP.MusicControl(mbyteSubnetIDOfMusic,mbyteDeviceIDOfMusic,mbyteZoneIDOfMusic,CONST.CONST_MUSIC_CMD_TYPE_POWER_OFF,0,0,false,false);
 			}
 			catch(System.Exception objError)
 			{
@@ -1089,8 +1089,8 @@ namespace GALLANIX_Automation
 				sqliteDR.Close();
 
 				//cal the total pages
-				mintTotalPagesOfPumps=marrayListPumps.Count/4;
-				if(marrayListPumps.Count%4>0) mintTotalPagesOfPumps++;
+				mintTotalPagesOfPumps=marrayListPumps.Count/CONST.CONST_MAX_PUMPS_EACH_PAGE;
+				if(marrayListPumps.Count%CONST.CONST_MAX_PUMPS_EACH_PAGE>0) mintTotalPagesOfPumps++;
 
 			}
 			catch(System.Exception objError)
@@ -1108,8 +1108,8 @@ namespace GALLANIX_Automation
 			{
 				int i;
 
-				int intFirstPos=(intCurPageNo-1)*4;
-				int intLastPos=intCurPageNo*4-1;
+				int intFirstPos=(intCurPageNo-1)*CONST.CONST_MAX_PUMPS_EACH_PAGE;
+				int intLastPos=intCurPageNo*CONST.CONST_MAX_PUMPS_EACH_PAGE-1;
 				
 				if(intLastPos>marrayListPumps.Count-1) intLastPos=marrayListPumps.Count-1;
 

@@ -41,7 +41,7 @@ namespace GALLANIX_Automation
                 lblResultOfSecurity.Text = null;
                 txtPasswordOfSecurity.Text = null;
 
-                if ((intOldSequenceNo >= 1) && (intOldSequenceNo <= 6))
+                if ((intOldSequenceNo >= 1) && (intOldSequenceNo <= CONST.CONST_MAX_SECURITY_MODE_EACH_PAGE))
                 {
                     switch (intOldSequenceNo)
                     {
@@ -334,7 +334,7 @@ namespace GALLANIX_Automation
                 }            
                 if (txtPasswordOfSecurity.Text.Trim().Equals(mstrSecurityPassword))
                 {
-                    if (strPassword.Length != 4)
+                    if (strPassword.Length != CONST.CONST_SECURITY_LEN_OF_PSW)
                     {
                         lblResultOfSecurity.Text = "Length of Security Passwod should be 4 digits!";
                         return false;
@@ -343,7 +343,7 @@ namespace GALLANIX_Automation
                 }
                 else
                 {
-                    if (strPassword.Length >= 4)
+                    if (strPassword.Length >= CONST.CONST_SECURITY_LEN_OF_PSW)
                     {
                         txtPasswordOfSecurity.Text = null;
                     }
@@ -385,18 +385,18 @@ namespace GALLANIX_Automation
                     ushort data2 = UInt16.Parse(reader.GetValue(4).ToString());
                     ushort data3 = UInt16.Parse(reader.GetValue(5).ToString());
                     int delayTimeMS = int.Parse(reader.GetValue(6).ToString());
-                    if (delayTimeMS < 67) delayTimeMS = 67;
+                    if (delayTimeMS < CONST.CONST_MIN_DELAY_MILLISECONDS) delayTimeMS = CONST.CONST_MIN_DELAY_MILLISECONDS;
                     sendSuccessfulFlag = pblVariable.goUDP.SendCommand(subnetId, deviceId, commandTypeCode, data1,
                         data2, data3, delayTimeMS, false, false);
                     if (!sendSuccessfulFlag) return blnExecuteResult;
                 }
                 if (!blnIsHasCmd)
                 {
-                    bResult = 2; //没有执行命令；
+                    bResult = CONST.CONST_RESULT_NO_DATA; //没有执行命令；
                 }
                 else
                 {
-                    bResult = 1;
+                    bResult = CONST.CONST_RESULT_SUCCESS;
                 }
                 blnExecuteResult = true;
              #endregion
@@ -410,23 +410,23 @@ namespace GALLANIX_Automation
                 if (reader != null && !reader.IsClosed) reader.Close();
                 switch (bResult)
                 {
-                    case 3:
+                    case CONST.CONST_RESULT_INVALID_DATA:
                         sStatus = "Invalid Data!"; //数据库有错
                         break;
-                    case 2:
+                    case CONST.CONST_RESULT_NO_DATA:
                         sStatus = "OOps! Check Configuration!";//没有定义任何命令
                         break;
-                    case 0:
+                    case CONST.CONST_RESULT_FAIL:
                         sStatus = "Sorry!Failed!"; //执行没有成功
                         break;
-                    case 1:
+                    case CONST.CONST_RESULT_SUCCESS:
                         sStatus = "Executed";
                         break;
                     default:
                         sStatus = "Unknown"; //未知
                         break;
                 }
-                if (bResult != 1)
+                if (bResult != CONST.CONST_RESULT_SUCCESS)
                     lblResultOfSecurity.ForeColor = Color.Red;
                 lblResultOfSecurity.Text = sStatus;
                 lblResultOfSecurity.Refresh();
@@ -495,7 +495,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strSecurityPSW = txtPasswordOfSecurity.Text;
-                if (strSecurityPSW.Length < 4)
+                if (strSecurityPSW.Length < CONST.CONST_SECURITY_LEN_OF_PSW)
                 { 
                     txtPasswordOfSecurity.Text =strSecurityPSW + byteNumber.ToString();
                 }
@@ -506,7 +506,7 @@ namespace GALLANIX_Automation
                 }
 
                 strSecurityPSW = txtPasswordOfSecurity.Text.Trim();
-                if (strSecurityPSW.Length == 4)
+                if (strSecurityPSW.Length == CONST.CONST_SECURITY_LEN_OF_PSW)
                 {
                     if (strSecurityPSW.Equals(mstrSecurityPassword))
                     {
@@ -641,8 +641,8 @@ namespace GALLANIX_Automation
                 }
                 reader.Close();
 
-                mintTotalPagesOfMacro = marrayListMacro.Count / 6;
-                if (marrayListMacro.Count % 6 > 0) mintTotalPagesOfMacro++;
+                mintTotalPagesOfMacro = marrayListMacro.Count / CONST.CONST_MAX_MACRO_EACH_PAGE;
+                if (marrayListMacro.Count % CONST.CONST_MAX_MACRO_EACH_PAGE > 0) mintTotalPagesOfMacro++;
 
                 bool blnVisible;
                 if (mintTotalPagesOfMacro > 1) blnVisible = true; else blnVisible = false;
@@ -668,8 +668,8 @@ namespace GALLANIX_Automation
                 //每页显示6个图标
                 int intStart;
                 int intEnd;
-                intStart = (intCurPageNo-1) * 6;
-                intEnd = intCurPageNo * 6 - 1;
+                intStart = (intCurPageNo-1) * CONST.CONST_MAX_MACRO_EACH_PAGE;
+                intEnd = intCurPageNo * CONST.CONST_MAX_MACRO_EACH_PAGE - 1;
                 if (intEnd > marrayListMacro.Count - 1) intEnd = marrayListMacro.Count - 1;
 
                 int intRowNo = 1;
@@ -825,18 +825,18 @@ namespace GALLANIX_Automation
                     ushort data2 = UInt16.Parse(reader.GetValue(4).ToString());
                     ushort data3 = UInt16.Parse(reader.GetValue(5).ToString());
                     int delayTimeMS = int.Parse(reader.GetValue(6).ToString());
-                    if (delayTimeMS < 67) delayTimeMS = 67;
+                    if (delayTimeMS < CONST.CONST_MIN_DELAY_MILLISECONDS) delayTimeMS = CONST.CONST_MIN_DELAY_MILLISECONDS;
                     sendSuccessfulFlag = pblVariable.goUDP.SendCommand(subnetId, deviceId, commandTypeCode, data1,
                         data2, data3, delayTimeMS, false, false);
                     if (!sendSuccessfulFlag) return blnExecuteResult;
                 }
                 if (!blnIsHasCmd)
                 {
-                    bResult = 2; //没有执行命令；
+                    bResult = CONST.CONST_RESULT_NO_DATA; //没有执行命令；
                 }
                 else
                 {
-                    bResult = 1;
+                    bResult = CONST.CONST_RESULT_SUCCESS;
                 }
                 blnExecuteResult = true;
                 #endregion
@@ -850,23 +850,23 @@ namespace GALLANIX_Automation
                 if (reader!=null && !reader.IsClosed) reader.Close();
                 switch (bResult)
                 {
-                    case 3:
+                    case CONST.CONST_RESULT_INVALID_DATA:
                         sStatus = "Invalid Data!"; //数据库有错
                         break;
-                    case 2:
+                    case CONST.CONST_RESULT_NO_DATA:
                         sStatus = "OOps! Check Configuration!";//宏存在，但是没有定义任何命令
                         break;
-                    case 0:
+                    case CONST.CONST_RESULT_FAIL:
                         sStatus = "Sorry!Failed!"; //执行没有成功
                         break;
-                    case 1:
+                    case CONST.CONST_RESULT_SUCCESS:
                         sStatus = "Executed";
                         break;
                     default:
                         sStatus = "Unknown"; //未知
                         break;
                 }
-                if (bResult != 1)
+                if (bResult != CONST.CONST_RESULT_SUCCESS)
                     lblResultOfMacro.ForeColor = Color.Red;
                 lblResultOfMacro.Text = sStatus;
                 lblResultOfMacro.Refresh();
@@ -885,7 +885,7 @@ namespace GALLANIX_Automation
                 string sIconName = null;
                 //在鼠标点击时，将当前选择图标进行高亮处理，而将上一个图标进行非亮显处理；
 
-                if ((intOldMacroNo >= 1) && (intOldMacroNo <= 6))
+                if ((intOldMacroNo >= 1) && (intOldMacroNo <= CONST.CONST_MAX_MACRO_EACH_PAGE))
                 {
                     switch (intOldMacroNo)
                     {

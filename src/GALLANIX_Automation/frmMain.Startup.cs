@@ -111,7 +111,7 @@ namespace GALLANIX_Automation
 
                 // time 
                 //读取当前时间
-                this.timeCurDateTime.Interval = 1000;
+                this.timeCurDateTime.Interval = CONST.CONST_INTERVAL_OF_CURRENT_DATE_TIME;
                 this.timeCurDateTime.Enabled = true;
 
                 //music
@@ -152,8 +152,8 @@ namespace GALLANIX_Automation
                 //camera
                 this.panFullScreenCamera.Left = 0;
                 this.panFullScreenCamera.Top = 0;
-                this.panFullScreenCamera.Width = 800;
-                this.panFullScreenCamera.Height = 480;
+                this.panFullScreenCamera.Width = CONST.CONST_SCREEN_WIDTH;
+                this.panFullScreenCamera.Height = CONST.CONST_SCREEN_HEIGHT;
                 this.panFullScreenCamera.Visible = false;
                 this.panFullScreenCamera.BackColor = Color.Black;
                 this.picFullScreenCamera.Width = this.panFullScreenCamera.Width;
@@ -376,7 +376,7 @@ namespace GALLANIX_Automation
         {
             try
             {
-                this.HandleLightCMD(100, "100%");
+                this.HandleLightCMD(CONST.CONST_LIGHT_LEVEL_TYPE_ID_100_PERCENT, "100%");
             }
             catch (Exception ex)
             {
@@ -417,15 +417,15 @@ namespace GALLANIX_Automation
 
                     byte bytDestinationDeviceID = byte.Parse(oReader.GetValue(1).ToString());
 
-                    byte bytOPCode = 4;
+                    byte bytOPCode = CONST.CONST_CMD_TYPE_SINGLE_CH;
 
                     byte bytParam0 = byte.Parse(oReader.GetValue(2).ToString());
 
                     byte bytParam1 = byteLevel;
 
                     int intDelay = int.Parse(oReader.GetValue(3).ToString());
-                    if (intDelay < 67)
-                        intDelay = 67;
+                    if (intDelay < CONST.CONST_MIN_DELAY_MILLISECONDS)
+                        intDelay = CONST.CONST_MIN_DELAY_MILLISECONDS;
 
                     int intCanDim = int.Parse(oReader.GetValue(4).ToString());
                     if (intCanDim != 1 && byteLevel > 0 && byteLevel < 100)
@@ -515,7 +515,7 @@ namespace GALLANIX_Automation
                         bytDestinationSubnetID = byte.Parse(oReader.GetValue(0).ToString());
                     else
                     {
-                        intErr = 3;
+                        intErr = CONST.CONST_RESULT_INVALID_DATA;
                         blnAborted = true;
                         break;
                     }
@@ -525,12 +525,12 @@ namespace GALLANIX_Automation
                         bytDestinationDeviceID = byte.Parse(oReader.GetValue(1).ToString());
                     else
                     {
-                        intErr = 3;
+                        intErr = CONST.CONST_RESULT_INVALID_DATA;
                         blnAborted = true;
                         break;
                     }
 
-                    byte bytOPCodeAC = 10;
+                    byte bytOPCodeAC = CONST.CONST_CMD_TYPE_PANEL;
 
                     byte bytParam0 = 0;
                     byte bytParam1;
@@ -542,49 +542,49 @@ namespace GALLANIX_Automation
                     if (!oReader.IsDBNull(2))
                         intDelay = int.Parse(oReader.GetValue(2).ToString());
                     else
-                        intDelay = 67;
+                        intDelay = CONST.CONST_MIN_DELAY_MILLISECONDS;
 
                     switch (byteOPType)
                     {
-                        case 0://Off
+                        case CONST.CONST_AC_OPERATION_TYPE_ALL_OFF:
                             {
-                                bytParam0 = 3;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_ON_OFF;
                                 bytParam1 = 0;
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
                             }
                             break;
-                        case 1://cool
+                        case CONST.CONST_AC_OPERATION_TYPE_COOL:
                             {
-                                bytParam0 = 3;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_ON_OFF;
                                 bytParam1 = 1;
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
 
-                                bytParam0 = 6;
-                                bytParam1 = 0;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_MODE;
+                                bytParam1 = CONST.CONST_AC_MODE_COOL;
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
 
-                                bytParam0 = 4;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_COOL_TEMP;
                                 bytParam1 = byte.Parse(this.cboCooTemp.Text);
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
                             }
                             break;
-                        case 2://heat
+                        case CONST.CONST_AC_OPERATION_TYPE_HEAT:
                             {
-                                bytParam0 = 3;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_ON_OFF;
                                 bytParam1 = 1;
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
 
-                                bytParam0 = 6;
-                                bytParam1 = 1;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_MODE;
+                                bytParam1 = CONST.CONST_AC_MODE_HEAT;
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
 
-                                bytParam0 = 7;
+                                bytParam0 = CONST.CONST_AC_CMD_TYPE_SET_HEAT_TEMP;
                                 bytParam1 = byte.Parse(this.cboHeatTemp.Text);
                                 blnSent = pblVariable.goUDP.SendCommand(bytDestinationSubnetID, bytDestinationDeviceID, bytOPCodeAC, bytParam0, bytParam1, ushRemark, intDelay, false, false);
                                 if (!blnSent) { blnAborted = true; break; }
@@ -601,9 +601,9 @@ namespace GALLANIX_Automation
                 if (!blnAborted)
                 {
                     if (!blnConfigReady)
-                        intErr = 2;
+                        intErr = CONST.CONST_RESULT_NO_DATA;
                     else
-                        intErr = 1;
+                        intErr = CONST.CONST_RESULT_SUCCESS;
 
                     blnExecuted = true;
                 }
@@ -623,23 +623,23 @@ namespace GALLANIX_Automation
                 string strErr="";
                 switch (intErr)
                 {
-                    case 3:
+                    case CONST.CONST_RESULT_INVALID_DATA:
                         strErr = "Invalid Data!";
                         break;
-                    case 2:
+                    case CONST.CONST_RESULT_NO_DATA:
                         strErr = "OOps! Check Configuration!";
                         break;
-                    case 0:
+                    case CONST.CONST_RESULT_FAIL:
                         strErr = "Sorry!Failed!";
                         break;
-                    case 1:
+                    case CONST.CONST_RESULT_SUCCESS:
                         strErr = "Executed";
                         break;
                     default:
                         strErr = "Unknown";
                         break;
                 }
-                if (intErr != 1)
+                if (intErr != CONST.CONST_RESULT_SUCCESS)
                     this.lblResultOfAC.ForeColor = Color.Red;
 
                 this.lblResultOfAC.Text = strErr;
@@ -868,7 +868,7 @@ namespace GALLANIX_Automation
                     pblVariable.gstrBroadcastIPAddress = pblFunction.pblGetBroadcastIP(pblVariable.garrayLocalIP);
 
                     pblVariable.goUDP = new myUDP(this);
-                    if (pblVariable.goUDP.InitSocket(pblVariable.gstrLocalIPAddress, 6000))
+                    if (pblVariable.goUDP.InitSocket(pblVariable.gstrLocalIPAddress, CONST.CONST_UDP_PORT))
                     {
                         InitVariable();
 
@@ -884,7 +884,7 @@ namespace GALLANIX_Automation
 
 
                             this.SetPanVisible(false);
-                            this.mintCurSystemID = 5;
+                            this.mintCurSystemID = CONST.CONST_SYS_MACRO;
                             LoadSystemFromDB();
                             ShowSystem(1);
                             this.panMacro.Visible = true;
@@ -1046,39 +1046,39 @@ namespace GALLANIX_Automation
 
                 switch (intType)
                 {
-                    case 1:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_ZONE_POWER:
                         this.Invoke(new EventHandler(this.UpdateMusicZonePower));
                         break;
-                    case 2:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_CURRENT_SOURCE:
                         pblVariable.gbyteSourceIDOfMusic = byte.Parse(strValue1);
                         this.Invoke(new EventHandler(this.UpdateMusicSource));
                         break;
-                    case 7:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_STATUS:
                         mstrMusicPlayStatus = strValue1;
                         this.Invoke(new EventHandler(this.UpdateMusicPlayStatus));
                         break;
-                    case 8:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_VOL:
                         mintMusicVOLPercent = int.Parse(strValue1);
                         this.Invoke(new EventHandler(this.UpdateMusicVOL));
                         break;
-                    case 9:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_POS_DURATION:
                         this.mintPST10thOfSeconds = int.Parse(strValue1);
                         this.mintDuration10thOfSeconds = int.Parse(strValue2);
                         this.Invoke(new EventHandler(this.UpdateMusicPOSAndDuration));
                         break;
-                    case 3:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_TRACK_NO:
                         this.mstrMusicStrackNo = strValue1;
                         this.Invoke(new EventHandler(this.UpdateMusicTrackNo));
                         break;
-                    case 5:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_SINGER:
                         this.mstrMusicSinger = strValue1;
                         this.Invoke(new EventHandler(this.UpdateMusicSinger));
                         break;
-                    case 4:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_SONG_NAME:
                         this.mstrMusicSongName = strValue1;
                         this.Invoke(new EventHandler(this.UpdateMusicSongName));
                         break;
-                    case 6:
+                    case CONST.CONST_INVOLE_TYPE_MUSIC_ALBUM:
                         this.mstrMusicAlbum = strValue1;
                         this.Invoke(new EventHandler(this.UpdateMusicAlbum));
                         break;
