@@ -851,7 +851,7 @@ namespace GALLANIX_Automation
             catch (Exception ex)
             {
                 ex = ex;
-            };
+            }
         }
 
         private void frmMain_Load(object sender, System.EventArgs e)
