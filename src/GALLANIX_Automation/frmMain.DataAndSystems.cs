@@ -86,39 +86,39 @@ namespace GALLANIX_Automation
         {
             //lower me1
 
-            byte[] strToSend = new Byte[31];
+            byte[] arrayToSend = new Byte[31];
 
-            strToSend[0] = 192;
-            strToSend[1] = 168;
-            strToSend[2] = 0;
-            strToSend[3] = 199;
-            strToSend[4] = 72;
-            strToSend[5] = 68;
-            strToSend[6] = 76;
-            strToSend[7] = 77;
-            strToSend[8] = 73;
-            strToSend[9] = 82;
-            strToSend[10] = 65;
-            strToSend[11] = 67;
-            strToSend[12] = 76;
-            strToSend[13] = 69;
-            strToSend[14] = 170;
-            strToSend[15] = 170;
-            strToSend[16] = 15;
-            strToSend[17] = 253;
-            strToSend[18] = 254;
-            strToSend[19] = 255;
-            strToSend[20] = 254;
-            strToSend[21] = 0;
-            strToSend[22] = 49;
-            strToSend[23] = 1;
-            strToSend[24] = 100;
-            strToSend[25] = 1;
-            strToSend[26] = 100;
-            strToSend[27] = 0;
-            strToSend[28] = 0;
-            strToSend[29] = 148;
-            strToSend[30] = 155;
+            arrayToSend[0] = 192;
+            arrayToSend[1] = 168;
+            arrayToSend[2] = 0;
+            arrayToSend[3] = 199;
+            arrayToSend[4] = 72;
+            arrayToSend[5] = 68;
+            arrayToSend[6] = 76;
+            arrayToSend[7] = 77;
+            arrayToSend[8] = 73;
+            arrayToSend[9] = 82;
+            arrayToSend[10] = 65;
+            arrayToSend[11] = 67;
+            arrayToSend[12] = 76;
+            arrayToSend[13] = 69;
+            arrayToSend[14] = 170;
+            arrayToSend[15] = 170;
+            arrayToSend[16] = 15;
+            arrayToSend[17] = 253;
+            arrayToSend[18] = 254;
+            arrayToSend[19] = 255;
+            arrayToSend[20] = 254;
+            arrayToSend[21] = 0;
+            arrayToSend[22] = 49;
+            arrayToSend[23] = 1;
+            arrayToSend[24] = 100;
+            arrayToSend[25] = 1;
+            arrayToSend[26] = 100;
+            arrayToSend[27] = 0;
+            arrayToSend[28] = 0;
+            arrayToSend[29] = 148;
+            arrayToSend[30] = 155;
 
 
             Socket socket;
@@ -127,7 +127,7 @@ namespace GALLANIX_Automation
             IPAddress remoteAddr = IPAddress.Parse(pblVariable.gstrBroadcastIPAddress);
             int portNo = CONST.CONST_UDP_PORT;
             IPEndPoint sendEndPoint = new IPEndPoint(remoteAddr, portNo);
-            socket.SendTo(strToSend, 0, strToSend.Length, SocketFlags.None, sendEndPoint);
+            socket.SendTo(arrayToSend, 0, arrayToSend.Length, SocketFlags.None, sendEndPoint);
 
         }
 
@@ -136,39 +136,39 @@ namespace GALLANIX_Automation
         {
             //lower me0
 
-            byte[] strToSend = new Byte[31];
+            byte[] arrayToSend = new Byte[31];
 
-            strToSend[0] = 192;
-            strToSend[1] = 168;
-            strToSend[2] = 0;
-            strToSend[3] = 199;
-            strToSend[4] = 72;
-            strToSend[5] = 68;
-            strToSend[6] = 76;
-            strToSend[7] = 77;
-            strToSend[8] = 73;
-            strToSend[9] = 82;
-            strToSend[10] = 65;
-            strToSend[11] = 67;
-            strToSend[12] = 76;
-            strToSend[13] = 69;
-            strToSend[14] = 170;
-            strToSend[15] = 170;
-            strToSend[16] = 15;
-            strToSend[17] = 253;
-            strToSend[18] = 254;
-            strToSend[19] = 255;
-            strToSend[20] = 254;
-            strToSend[21] = 0;
-            strToSend[22] = 49;
-            strToSend[23] = 1;
-            strToSend[24] = 100;
-            strToSend[25] = 1;
-            strToSend[26] = 0;
-            strToSend[27] = 0;
-            strToSend[28] = 0;
-            strToSend[29] = 211;
-            strToSend[30] = 48;
+            arrayToSend[0] = 192;
+            arrayToSend[1] = 168;
+            arrayToSend[2] = 0;
+            arrayToSend[3] = 199;
+            arrayToSend[4] = 72;
+            arrayToSend[5] = 68;
+            arrayToSend[6] = 76;
+            arrayToSend[7] = 77;
+            arrayToSend[8] = 73;
+            arrayToSend[9] = 82;
+            arrayToSend[10] = 65;
+            arrayToSend[11] = 67;
+            arrayToSend[12] = 76;
+            arrayToSend[13] = 69;
+            arrayToSend[14] = 170;
+            arrayToSend[15] = 170;
+            arrayToSend[16] = 15;
+            arrayToSend[17] = 253;
+            arrayToSend[18] = 254;
+            arrayToSend[19] = 255;
+            arrayToSend[20] = 254;
+            arrayToSend[21] = 0;
+            arrayToSend[22] = 49;
+            arrayToSend[23] = 1;
+            arrayToSend[24] = 100;
+            arrayToSend[25] = 1;
+            arrayToSend[26] = 0;
+            arrayToSend[27] = 0;
+            arrayToSend[28] = 0;
+            arrayToSend[29] = 211;
+            arrayToSend[30] = 48;
 
             Socket socket;
             socket = pblVariable.goUDP.GetUDPSocket();
@@ -176,7 +176,7 @@ namespace GALLANIX_Automation
             IPAddress remoteAddr = IPAddress.Parse(pblVariable.gstrBroadcastIPAddress);
             int portNo = CONST.CONST_UDP_PORT;
             IPEndPoint sendEndPoint = new IPEndPoint(remoteAddr, portNo);
-            socket.SendTo(strToSend, 0, strToSend.Length, SocketFlags.None, sendEndPoint);
+            socket.SendTo(arrayToSend, 0, arrayToSend.Length, SocketFlags.None, sendEndPoint);
 
         }
         private bool ConnectToDB()

@@ -27,7 +27,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				int i,intFloorID;
-				bool blnFlagTemp=false;
+				bool blnHasShadeStop=false;
 				intFloorID=GetFloorID(cboFloorOfShade.Text);
 
 				for(i=0;i<marrayListFloorAndArea.Count;i++)
@@ -35,13 +35,13 @@ namespace GALLANIX_Automation
 					pblVariable.StructFloor structFloorTemp=(pblVariable.StructFloor) marrayListFloorAndArea[i];
 					if(structFloorTemp.ID==intFloorID)
 					{
-						blnFlagTemp=structFloorTemp.HasFunctionOfShadeStop;
+						blnHasShadeStop=structFloorTemp.HasFunctionOfShadeStop;
 						break;
 					}
 				}
 
-				this.picShadeStop.Visible=blnFlagTemp;
-				this.lblShadeStop.Visible=blnFlagTemp;
+				this.picShadeStop.Visible=blnHasShadeStop;
+				this.lblShadeStop.Visible=blnHasShadeStop;
 
 					
 			}
