@@ -23,15 +23,15 @@ namespace GALLANIX_Automation.Tests
 		public void SystemBarPagesAndShowsEachSystemsScreen()
 		{
 			if (P.Text("lblPageOfSystem") != "1 of 2")
-				P.Tap("picNextPageInSystem", "picNextPageInSystem_Click");
+				P.Tap("picNextPageInSystem");
 			Assert.Equal("Lighting", P.Text("lblSystem1"));
-			P.Tap("picNextPageInSystem", "picNextPageInSystem_Click");
+			P.Tap("picNextPageInSystem");
 			Assert.Equal("2 of 2", P.Text("lblPageOfSystem"));
 			Assert.Equal("Pumps", P.Text("lblSystem3"));
 			Assert.False(P.Visible("picSystem4"));
-			P.Tap("picNextPageInSystem", "picNextPageInSystem_Click");
+			P.Tap("picNextPageInSystem");
 			Assert.Equal("1 of 2", P.Text("lblPageOfSystem"));
-			P.Tap("picPreviousPageInSystem", "picPreviousPageInSystem_Click");
+			P.Tap("picPreviousPageInSystem");
 			Assert.Equal("2 of 2", P.Text("lblPageOfSystem"));
 
 			string[] arrayPanels = { "panLight", "panHVAC", "panMusic", "panSecurity", "panMacro", "panShade", "panCamera", "panService", "panPumps" };

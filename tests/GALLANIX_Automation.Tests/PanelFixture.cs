@@ -197,7 +197,7 @@ namespace GALLANIX_Automation.Tests
 						return;
 					}
 				}
-				Tap("picNextPageInSystem", "picNextPageInSystem_Click");
+				Tap("picNextPageInSystem");
 			}
 			throw new InvalidOperationException("No system " + intSystemID);
 		}
