@@ -342,7 +342,6 @@ namespace GALLANIX_Automation
 					if(mstrCurURLOfJPEG2!=null) picCamera2.Image=GetImageOfCamera(mstrCurURLOfJPEG2,mstrUserNameOfCamera2,mstrPSWOfCamera2);
 					
 					System.Threading.Thread.Sleep(CONST.CONST_DELAY_OF_CAMERA);
-					System.Windows.Forms.Application.DoEvents();
 				}
 			}
 			catch(System.Exception objError)
@@ -674,7 +673,6 @@ namespace GALLANIX_Automation
 					pblVariable.gintCount=pblVariable.gintCount+1;
 					if(pblVariable.gintCount>1000) pblVariable.gintCount=0;
 
-					System.Windows.Forms.Application.DoEvents();
 
 				} //while outside loop
 										
