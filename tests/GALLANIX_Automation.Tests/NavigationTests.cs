@@ -49,7 +49,6 @@ namespace GALLANIX_Automation.Tests
 		[Fact]
 		public void CamerasShowTwoAPageFromTheirJPEGs()
 		{
-			P.Panel(PanelFixture.CAMERA_ROWS);
 			List<string> listRequests = new List<string>();
 			MemoryStream oJPEG = new MemoryStream();
 			using (System.Drawing.Bitmap oImage = new System.Drawing.Bitmap(4, 4))

@@ -20,8 +20,8 @@ namespace GALLANIX_Automation.Tests
 	//the real panel on a UI thread of its own, with the sample site, the tests' rows and the bus device stand-in
 	public class PanelFixture : IDisposable
 	{
-		//a floor with nothing configured, a second page of macros and security modes, no cameras (CAMERA_ROWS), and
-		//every selected icon a marked one (16x16, the placeholders are 8x8) that tests can tell apart
+		//a floor with nothing configured, a second page of macros and security modes, three cameras (one with
+		//credentials), and every selected icon a marked one (16x16, the placeholders are 8x8) that tests can tell apart
 		public const string TEST_ROWS =
 			"insert into floor_and_area_define values (9,'Store Room',1,1,1,NULL,9);" +
 			"insert into macro_name values (3,'Macro 3','good_night.jpg','x',3),(4,'Macro 4','good_night.jpg','x',4)," +
@@ -29,13 +29,8 @@ namespace GALLANIX_Automation.Tests
 			"insert into security_mode_alarm values (4,'Mode 4','away.jpg','x',0,4),(5,'Mode 5','away.jpg','x',0,5)," +
 			"(6,'Mode 6','away.jpg','x',0,6),(7,'Mode 7','away.jpg','x',0,7);" +
 			"update system_define set IconSelectedName='marked.jpg';update macro_name set SelectedIconName='marked.jpg';" +
-			"update security_mode_alarm set SelectedlIconName='marked.jpg';delete from camera;";
-
-		//three cameras, one with credentials, for the camera test alone: while a camera is configured the panel's
-		//RefreshCameraJPEG thread calls Application.DoEvents off the UI thread, which under Mono can take the X event
-		//that a scroll bar's move waits for and so hang the panel's UI thread
-		public const string CAMERA_ROWS =
-			"insert into camera values (1,'Front Door','http://127.0.0.1:8765/front.jpg','admin','secret',1);" +
+			"update security_mode_alarm set SelectedlIconName='marked.jpg';" +
+			"update camera set URLOfJPEG='http://127.0.0.1:8765/front.jpg',UserName='admin',Password='secret' where ID=1;" +
 			"insert into camera values (2,'Garden','http://127.0.0.1:8765/garden.jpg',NULL,NULL,2);" +
 			"insert into camera values (3,'Garage','http://127.0.0.1:8765/garage.jpg',NULL,NULL,3);";
 
