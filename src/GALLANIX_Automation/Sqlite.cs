@@ -10,20 +10,26 @@ namespace GALLANIX_Automation
 		//opens the database file; null when it is missing or will not open
 		public SQLiteConnection ConnectSqliteDB(string strPath)
 		{
+			SQLiteConnection oConnection = null;
 			try
 			{
 				if (!System.IO.File.Exists(strPath))
 					return null;
 
-				SQLiteConnection oConnection = new SQLiteConnection("Data Source=" + strPath + ";Version=3;");
+				oConnection = new SQLiteConnection("Data Source=" + strPath + ";Version=3;");
 				oConnection.Open();
-				moConnection = oConnection;
 			}
 			catch (Exception ex)
 			{
 				ex = ex;
-				moConnection = null;
+				if (oConnection != null)
+					oConnection.Close();
+				oConnection = null;
 			}
+			//the connection stored before is replaced: close it
+			if (moConnection != null)
+				moConnection.Close();
+			moConnection = oConnection;
 			return moConnection;
 		}
 
@@ -36,7 +42,8 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				new SQLiteCommand(strSQL, moConnection).ExecuteNonQuery();
+				using (SQLiteCommand oCommand = new SQLiteCommand(strSQL, moConnection))
+					oCommand.ExecuteNonQuery();
 				return true;
 			}
 			catch (Exception ex)

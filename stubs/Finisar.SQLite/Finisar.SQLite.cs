@@ -17,9 +17,14 @@ namespace Finisar.SQLite
 		{
 			oConnection.Open();
 		}
+
+		public void Close()
+		{
+			oConnection.Close();
+		}
 	}
 
-	public class SQLiteCommand
+	public class SQLiteCommand : IDisposable
 	{
 		private Mono.Data.Sqlite.SqliteCommand moCommand;
 
@@ -36,6 +41,11 @@ namespace Finisar.SQLite
 		public int ExecuteNonQuery()
 		{
 			return moCommand.ExecuteNonQuery();
+		}
+
+		public void Dispose()
+		{
+			moCommand.Dispose();
 		}
 	}
 
