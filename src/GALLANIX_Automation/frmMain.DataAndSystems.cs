@@ -384,7 +384,8 @@ namespace GALLANIX_Automation
                 }
                 oSQLiteDataReader.Close();
 
-                cboZoneInMusic.SelectedIndex = 0;
+                if (cboZoneInMusic.Items.Count > 0)
+                    cboZoneInMusic.SelectedIndex = 0;
 
 
             }
@@ -850,9 +851,12 @@ namespace GALLANIX_Automation
                     }
                 }
 
-                cboFloorOfLight.SelectedIndex = 0;
-                cboFloorOfHVAC.SelectedIndex = 0;
-                cboFloorOfShade.SelectedIndex = 0;
+                if (cboFloorOfLight.Items.Count > 0)
+                    cboFloorOfLight.SelectedIndex = 0;
+                if (cboFloorOfHVAC.Items.Count > 0)
+                    cboFloorOfHVAC.SelectedIndex = 0;
+                if (cboFloorOfShade.Items.Count > 0)
+                    cboFloorOfShade.SelectedIndex = 0;
 
                 
             }
@@ -1101,7 +1105,7 @@ namespace GALLANIX_Automation
                         strFileName = oSystem.IconNormalName;
                     }
 
-                    pic.Image = new Bitmap(strFolderPath + strFileName);
+                    pblSysFunction.pblpicSetImage(pic, new Bitmap(strFolderPath + strFileName));
                     
                     pic.SizeMode = PictureBoxSizeMode.StretchImage;
 

@@ -117,7 +117,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				picPreviousFloorInLight.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg");
+				pblSysFunction.pblpicSetImage(picPreviousFloorInLight,new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg"));
 				pblSysFunction.pblcboIndexChange(cboFloorOfLight,false);
 			}
 			catch(Exception err)
@@ -126,14 +126,14 @@ namespace GALLANIX_Automation
 			}
 			finally
 			{
-				picPreviousFloorInLight.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg");
+				pblSysFunction.pblpicSetImage(picPreviousFloorInLight,new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg"));
 			}
 		}
 		private void picPreviousFloorInAC_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
-				picPreviousFloorInAC.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg");
+				pblSysFunction.pblpicSetImage(picPreviousFloorInAC,new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg"));
 				pblSysFunction.pblcboIndexChange(cboFloorOfHVAC,false);
 			}
 			catch(Exception err)
@@ -142,7 +142,7 @@ namespace GALLANIX_Automation
 			}
 			finally
 			{
-				picPreviousFloorInAC.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg");
+				pblSysFunction.pblpicSetImage(picPreviousFloorInAC,new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg"));
 			}
 		}
 		private void picCoolDown_Click(object sender, System.EventArgs e)
@@ -245,7 +245,7 @@ namespace GALLANIX_Automation
 		{
 			try
 			{
-				picNextFloorInLight.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "right_selected.jpg");
+				pblSysFunction.pblpicSetImage(picNextFloorInLight,new Bitmap(pblVariable.gstrRootPathOfIcon + "right_selected.jpg"));
 				pblSysFunction.pblcboIndexChange(cboFloorOfLight,true);
 			}
 			catch(Exception err)
@@ -254,14 +254,14 @@ namespace GALLANIX_Automation
 			}
 			finally
 			{
-				picNextFloorInLight.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "right.jpg");
+				pblSysFunction.pblpicSetImage(picNextFloorInLight,new Bitmap(pblVariable.gstrRootPathOfIcon + "right.jpg"));
 			}
 		}
 		private void picNextFloorInAC_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
-				picNextFloorInAC.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "right_selected.jpg");
+				pblSysFunction.pblpicSetImage(picNextFloorInAC,new Bitmap(pblVariable.gstrRootPathOfIcon + "right_selected.jpg"));
 				pblSysFunction.pblcboIndexChange(cboFloorOfHVAC,true);
 			}
 			catch(Exception err)
@@ -270,7 +270,7 @@ namespace GALLANIX_Automation
 			}
 			finally
 			{
-				picNextFloorInAC.Image=new Bitmap(pblVariable.gstrRootPathOfIcon + "right.jpg");
+				pblSysFunction.pblpicSetImage(picNextFloorInAC,new Bitmap(pblVariable.gstrRootPathOfIcon + "right.jpg"));
 			}
 		}
 		private void picCoolUp_Click(object sender, System.EventArgs e)
@@ -300,7 +300,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strImageFileName=pblVariable.gstrRootPathOfIcon + "left_selected.jpg";
-				picPreviousFloorInLight.Image= new Bitmap(strImageFileName);
+				pblSysFunction.pblpicSetImage(picPreviousFloorInLight,new Bitmap(strImageFileName));
 			}
 			catch(Exception err)
 			{
@@ -312,7 +312,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strImageFileName=pblVariable.gstrRootPathOfIcon + "left.jpg";
-				picPreviousFloorInLight.Image= new Bitmap(strImageFileName);
+				pblSysFunction.pblpicSetImage(picPreviousFloorInLight,new Bitmap(strImageFileName));
 			}
 			catch(Exception err)
 			{
@@ -324,7 +324,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strImageFileName=pblVariable.gstrRootPathOfIcon + "right_selected.jpg";
-				picNextFloorInLight.Image= new Bitmap(strImageFileName);
+				pblSysFunction.pblpicSetImage(picNextFloorInLight,new Bitmap(strImageFileName));
 			}
 			catch(Exception err)
 			{
@@ -336,7 +336,7 @@ namespace GALLANIX_Automation
 			try
 			{
 				string strImageFileName=pblVariable.gstrRootPathOfIcon + "right.jpg";
-				picNextFloorInLight.Image= new Bitmap(strImageFileName);
+				pblSysFunction.pblpicSetImage(picNextFloorInLight,new Bitmap(strImageFileName));
 			}
 			catch(Exception err)
 			{
@@ -935,7 +935,7 @@ namespace GALLANIX_Automation
 					}
 					else
 						strImagePath+= oSecurity.IconNormalName;
-					picBox.Image=new Bitmap(strImagePath);
+					pblSysFunction.pblpicSetImage(picBox,new Bitmap(strImagePath));
 					picBox.Visible=true;
 					lblName.Text=oSecurity.Name;
 					lblName.Visible=true;

@@ -83,17 +83,17 @@ namespace GALLANIX_Automation
 				{
 					case CONST.CONST_SHADE_OPEN:
 						strFilePath=strFilePath+"shade_open_s.jpg";
-						this.picShadeOpen.Image=new Bitmap(strFilePath);
+						pblSysFunction.pblpicSetImage(this.picShadeOpen,new Bitmap(strFilePath));
 						this.picShadeOpen.Refresh();
 						break;
 					case CONST.CONST_SHADE_STOP:
 						strFilePath=strFilePath+"shade_stop_s.jpg";
-						this.picShadeStop.Image=new Bitmap(strFilePath);
+						pblSysFunction.pblpicSetImage(this.picShadeStop,new Bitmap(strFilePath));
 						this.picShadeStop.Refresh();
 						break;
 					case CONST.CONST_SHADE_CLOSE:
 						strFilePath=strFilePath+"shade_close_s.jpg";
-						this.picShadeClose.Image=new Bitmap(strFilePath);
+						pblSysFunction.pblpicSetImage(this.picShadeClose,new Bitmap(strFilePath));
 						this.picShadeClose.Refresh();
 						break;
 				}
@@ -257,15 +257,15 @@ namespace GALLANIX_Automation
 				string strFilePath;
 				string strRootPathOfIcon=pblVariable.gstrRootPathOfIcon;
 				strFilePath=strRootPathOfIcon+"shade_open.jpg";
-				this.picShadeOpen.Image=new Bitmap(strFilePath);
+				pblSysFunction.pblpicSetImage(this.picShadeOpen,new Bitmap(strFilePath));
 				this.picShadeOpen.Refresh();
 
 				strFilePath=strRootPathOfIcon+"shade_close.jpg";
-				this.picShadeClose.Image=new Bitmap(strFilePath);
+				pblSysFunction.pblpicSetImage(this.picShadeClose,new Bitmap(strFilePath));
 				this.picShadeClose.Refresh();
 
 				strFilePath=strRootPathOfIcon+"shade_stop.jpg";
-				this.picShadeStop.Image=new Bitmap(strFilePath);
+				pblSysFunction.pblpicSetImage(this.picShadeStop,new Bitmap(strFilePath));
 				this.picShadeStop.Refresh();
 			}
 			catch(System.Exception objError)
@@ -326,6 +326,14 @@ namespace GALLANIX_Automation
 		}
 
 
+		//shows the camera's new frame; the frame it replaces is disposed on the UI thread, which may still be painting it
+		private void SetImageOfCamera(PictureBox picCamera,Image imgNew)
+		{
+			Image imgOld=picCamera.Image;
+			picCamera.Image=imgNew;
+			if(imgOld!=null && !pblVariable.gblnIsCloseApp) this.BeginInvoke(new MethodInvoker(imgOld.Dispose));
+		}
+
 		private void RefreshCameraJPEG()
 		{
 			try
@@ -338,8 +346,8 @@ namespace GALLANIX_Automation
 
 					if(pblVariable.gblnIsCloseApp) return;
 					
-					if(mstrCurURLOfJPEG1!=null) picCamera1.Image=GetImageOfCamera(mstrCurURLOfJPEG1,mstrUserNameOfCamera1,mstrPSWOfCamera1);
-					if(mstrCurURLOfJPEG2!=null) picCamera2.Image=GetImageOfCamera(mstrCurURLOfJPEG2,mstrUserNameOfCamera2,mstrPSWOfCamera2);
+					if(mstrCurURLOfJPEG1!=null) SetImageOfCamera(picCamera1,GetImageOfCamera(mstrCurURLOfJPEG1,mstrUserNameOfCamera1,mstrPSWOfCamera1));
+					if(mstrCurURLOfJPEG2!=null) SetImageOfCamera(picCamera2,GetImageOfCamera(mstrCurURLOfJPEG2,mstrUserNameOfCamera2,mstrPSWOfCamera2));
 					
 					System.Threading.Thread.Sleep(CONST.CONST_DELAY_OF_CAMERA);
 				}

@@ -76,7 +76,7 @@ namespace GALLANIX_Automation
                     if (lblSecurityModeSelected != null && int.Parse(lblSecurityModeSelected.Text) == intOldModeID) 
                     {
                         sIconName = GetIconNameOfSecurityMode(intOldModeID, true);
-                        picCell.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName);
+                        pblSysFunction.pblpicSetImage(picCell, new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName));
                     }
                 }
                 
@@ -104,7 +104,7 @@ namespace GALLANIX_Automation
                     default:
                         return;                                
                 }                                    
-                picCell.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName);
+                pblSysFunction.pblpicSetImage(picCell, new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName));
                 picCell.Refresh();
 
                 blnNeedPassword = NeedPasswordOfSecurity(intCurModeID);
@@ -276,7 +276,7 @@ namespace GALLANIX_Automation
         {
             try
             {
-                picPrevPageOfSecurity.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg"); 
+                pblSysFunction.pblpicSetImage(picPrevPageOfSecurity, new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg")); 
                 if (mintCurPageNoOfSecurity > 1)
                 {
                     mintCurPageNoOfSecurity--;
@@ -293,7 +293,7 @@ namespace GALLANIX_Automation
             }
             finally
             {
-                picPrevPageOfSecurity.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg"); 
+                pblSysFunction.pblpicSetImage(picPrevPageOfSecurity, new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg")); 
             }        
         }
 
@@ -301,7 +301,7 @@ namespace GALLANIX_Automation
         {
             try
             {
-                picNextPageOfSecurity.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + "right_selected.jpg");
+                pblSysFunction.pblpicSetImage(picNextPageOfSecurity, new Bitmap(pblVariable.gstrRootPathOfIcon + "right_selected.jpg"));
                 if (mintCurPageNoOfSecurity >= mintTotalPagesOfSecurity)
                 {
                     mintCurPageNoOfSecurity = 1;
@@ -318,7 +318,7 @@ namespace GALLANIX_Automation
             }
             finally
             {
-                picNextPageOfSecurity.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + "right.jpg");
+                pblSysFunction.pblpicSetImage(picNextPageOfSecurity, new Bitmap(pblVariable.gstrRootPathOfIcon + "right.jpg"));
             }
         }
         private bool CheckSecurityPassword()
@@ -726,7 +726,7 @@ namespace GALLANIX_Automation
                     {
                         sIconFullName += oMacro.IconNormalName;
                     }
-                    picCell.Image = new Bitmap(sIconFullName);
+                    pblSysFunction.pblpicSetImage(picCell, new Bitmap(sIconFullName));
                     picCell.Visible = true;
                     lblCellText.Text = oMacro.Name;
                     lblCellText.Visible = true;
@@ -747,7 +747,7 @@ namespace GALLANIX_Automation
             try 
             {
                 picPREVPageOfMacro.Enabled = false;
-                picPREVPageOfMacro.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg"); 
+                pblSysFunction.pblpicSetImage(picPREVPageOfMacro, new Bitmap(pblVariable.gstrRootPathOfIcon + "left_selected.jpg")); 
 
                 if (mintCurPageNoOfMacro > 1)
                 {
@@ -765,7 +765,7 @@ namespace GALLANIX_Automation
             }
             finally
             {
-                picPREVPageOfMacro.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg"); 
+                pblSysFunction.pblpicSetImage(picPREVPageOfMacro, new Bitmap(pblVariable.gstrRootPathOfIcon + "left.jpg")); 
                 picPREVPageOfMacro.Enabled = true;
             }        
                         
@@ -920,7 +920,7 @@ namespace GALLANIX_Automation
                     if (lblMacroSelected != null && int.Parse(lblMacroSelected.Text) == intOldMacroID)
                     {
                         sIconName = GetIconNameOfMacro(intOldMacroID, true);
-                        picCell.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName);
+                        pblSysFunction.pblpicSetImage(picCell, new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName));
                     }   
                 }
                 
@@ -948,7 +948,7 @@ namespace GALLANIX_Automation
                     default:
                         return;                    
                 }                
-                picCell.Image = new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName);
+                pblSysFunction.pblpicSetImage(picCell, new Bitmap(pblVariable.gstrRootPathOfIcon + sIconName));
                 picCell.Refresh();
                 mintCurMacroID = intCurMacroID;
                 mintCurMacroNo = intCurMacroNo;

@@ -258,7 +258,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "right_selected.jpg";
-                this.picNextPageOfMacro.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picNextPageOfMacro, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -271,7 +271,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "right.jpg";
-                this.picNextPageOfMacro.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picNextPageOfMacro, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -284,7 +284,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "left.jpg";
-                this.picPREVPageOfMacro.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picPREVPageOfMacro, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -297,7 +297,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "left_selected.jpg";
-                this.picPREVPageOfMacro.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picPREVPageOfMacro, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -310,7 +310,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "left_selected.jpg";
-                this.picPreviousPageInSystem.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picPreviousPageInSystem, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -323,7 +323,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "left.jpg";
-                this.picPreviousPageInSystem.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picPreviousPageInSystem, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -336,7 +336,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "right_selected.jpg";
-                this.picNextPageInSystem.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picNextPageInSystem, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -349,7 +349,7 @@ namespace GALLANIX_Automation
             try
             {
                 string strIcon = pblSysFunction.pblGetIconRooPath() + "right.jpg";
-                this.picNextPageInSystem.Image = new Bitmap(strIcon);
+                pblSysFunction.pblpicSetImage(this.picNextPageInSystem, new Bitmap(strIcon));
             }
             catch (Exception ex)
             {
@@ -605,7 +605,7 @@ namespace GALLANIX_Automation
                     else
                         intErr = CONST.CONST_RESULT_SUCCESS;
 
-                    blnExecuted = true;
+                    blnExecuted = blnConfigReady;
                 }
 
                 oReader.Close();
@@ -850,7 +850,7 @@ namespace GALLANIX_Automation
             }
             catch (Exception ex)
             {
-                ex = ex;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 

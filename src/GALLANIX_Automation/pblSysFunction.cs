@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace GALLANIX_Automation
@@ -17,6 +18,15 @@ namespace GALLANIX_Automation
 			else if (intIndex < 0)
 				intIndex = intCount - 1;
 			cboTarget.SelectedIndex = intIndex;
+		}
+
+		//shows the new picture in the box and disposes the one it replaces
+		public static void pblpicSetImage(PictureBox picTarget, Image imgNew)
+		{
+			Image imgOld = picTarget.Image;
+			picTarget.Image = imgNew;
+			if (imgOld != null)
+				imgOld.Dispose();
 		}
 
 		public static string pblGetIconRooPath()
