@@ -181,22 +181,32 @@ namespace GALLANIX_Automation.Tests
 		{
 			P.ShowSystem(3);
 			P.Choose("cboZoneInMusic", "Living Room");
-			using (Socket oSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+			//the device stand-in answers the panel's own status reads, so it stays silent here once its last answers have landed
+			P.oDevice.Stop();
+			System.Threading.Thread.Sleep(500);
+			try
 			{
-				oSocket.Bind(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0));
-				IPEndPoint oPanel = new IPEndPoint(IPAddress.Loopback, 6000);
-				P.Ui(() => P.Ctl<Label>("lblSinger").Text = "");
-				byte[] arrayBad = Packet(1, 5, "Wrong");
-				arrayBad[arrayBad.Length - 1] ^= 1;
-				oSocket.SendTo(arrayBad, oPanel);
-				oSocket.SendTo(Packet(2, 5, "Other zone"), oPanel);
-				oSocket.SendTo(Packet(1, 5, "Right"), oPanel);
-				Assert.True(P.Until(() => P.Text("lblSinger") != ""));
-				Assert.Equal("Right", P.Text("lblSinger"));
+				using (Socket oSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+				{
+					oSocket.Bind(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0));
+					IPEndPoint oPanel = new IPEndPoint(IPAddress.Loopback, 6000);
+					P.Ui(() => P.Ctl<Label>("lblSinger").Text = "");
+					byte[] arrayBad = Packet(1, 5, "Wrong");
+					arrayBad[arrayBad.Length - 1] ^= 1;
+					oSocket.SendTo(arrayBad, oPanel);
+					oSocket.SendTo(Packet(2, 5, "Other zone"), oPanel);
+					oSocket.SendTo(Packet(1, 5, "Right"), oPanel);
+					Assert.True(P.Until(() => P.Text("lblSinger") != ""));
+					Assert.Equal("Right", P.Text("lblSinger"));
 
-				//0:59.9 of 3:59.5 rounds up to whole minutes, seconds with two digits
-				oSocket.SendTo(Packet(1, 9, new byte[] { 599 >> 8, 599 & 255, 2395 >> 8, 2395 & 255 }), oPanel);
-				Assert.True(P.Until(() => P.Text("lblDuration") == "4:00" && P.Text("lblCurPlayingTime") == "1:00"));
+					//0:59.9 of 3:59.5 rounds up to whole minutes, seconds with two digits
+					oSocket.SendTo(Packet(1, 9, new byte[] { 599 >> 8, 599 & 255, 2395 >> 8, 2395 & 255 }), oPanel);
+					Assert.True(P.Until(() => P.Text("lblDuration") == "4:00" && P.Text("lblCurPlayingTime") == "1:00"));
+				}
+			}
+			finally
+			{
+				P.oDevice.Start();
 			}
 		}
 
